@@ -1,0 +1,9 @@
+namespace Apollo
+{
+    class ApolloServiceManager
+    {
+        public ApolloServiceManager()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MidasPay
+{
+	/// <summary>
+	/// Declares no members.
+	/// </summary>
+	public class Utils
+	{
+	}
+}

@@ -1,0 +1,12 @@
+namespace brivetor
+{
+    /// <summary>
+    /// Holds no data and has no members.
+    /// </summary>
+    public class FriendRankData
+    {
+        public FriendRankData()
+        {
+        }
+    }
+}

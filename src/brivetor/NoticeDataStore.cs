@@ -1,0 +1,19 @@
+using UnityEngine;
+using Deploy;
+using PkgRes;
+namespace brivetor
+{
+    /// <summary>
+    /// Holds no state; Init does nothing.
+    /// </summary>
+    public class NoticeDataStore : DataStore
+    {
+        public NoticeDataStore() : base((int)DataStoreID.ID_NOTICE)
+        {
+        }
+        
+        public void Init()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace brivetor
+{
+    /// <summary>
+    /// Internal MonoBehaviour with no members.
+    /// </summary>
+    class ViewConsole : MonoBehaviour
+    {
+    }
+}
