@@ -76,10 +76,10 @@ namespace CommonProto {
     /// <summary>Field number for the "type" field.</summary>
     public const int TypeFieldNumber = 2;
     /// <summary>
-    /// MSystem is the default, and it is treated as unset everywhere. A mail of type MSystem is
+    /// Null (0) is the default, and it is treated as unset everywhere. A mail of type Null is
     /// never written, so it reads back as the default.
     /// </summary>
-    private global::CommonProto.MailType type_ = global::CommonProto.MailType.MSystem;
+    private global::CommonProto.MailType type_ = global::CommonProto.MailType.Null;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::CommonProto.MailType Type {
       get { return type_; }
@@ -91,10 +91,10 @@ namespace CommonProto {
     /// <summary>Field number for the "subtype" field.</summary>
     public const int SubtypeFieldNumber = 3;
     /// <summary>
-    /// MstAll plays the same role for subtype: it is the default and is skipped when writing,
+    /// Null plays the same role for subtype: it is the default and is skipped when writing,
     /// hashing and merging.
     /// </summary>
-    private global::CommonProto.MailSubType subtype_ = global::CommonProto.MailSubType.MstAll;
+    private global::CommonProto.MailSubType subtype_ = global::CommonProto.MailSubType.Null;
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public global::CommonProto.MailSubType Subtype {
       get { return subtype_; }
@@ -253,15 +253,15 @@ namespace CommonProto {
     }
 
     /// <summary>
-    /// Fields at their default (0, empty string, MSystem, MstAll, null) are left out so that unset
+    /// Fields at their default (0, empty string, Null enum values, null) are left out so that unset
     /// and default hash alike, matching Equals.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
       if (MailIndex != 0) hash ^= MailIndex.GetHashCode();
-      if (Type != global::CommonProto.MailType.MSystem) hash ^= Type.GetHashCode();
-      if (Subtype != global::CommonProto.MailSubType.MstAll) hash ^= Subtype.GetHashCode();
+      if (Type != global::CommonProto.MailType.Null) hash ^= Type.GetHashCode();
+      if (Subtype != global::CommonProto.MailSubType.Null) hash ^= Subtype.GetHashCode();
       if (Subject.Length != 0) hash ^= Subject.GetHashCode();
       if (Content.Length != 0) hash ^= Content.GetHashCode();
       if (From.Length != 0) hash ^= From.GetHashCode();
@@ -282,7 +282,7 @@ namespace CommonProto {
 
     /// <summary>
     /// Only non-default fields are written, in field number order. Zero coins, an empty subject or
-    /// type MSystem produce no bytes at all.
+    /// type Null produce no bytes at all.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
@@ -290,12 +290,12 @@ namespace CommonProto {
         output.WriteRawTag(8);
         output.WriteInt32(MailIndex);
       }
-      if (Type != global::CommonProto.MailType.MSystem) {
+      if (Type != global::CommonProto.MailType.Null) {
         output.WriteRawTag(16);
         // The enum is written as its int value. 16 = (2 << 3) | 0, a varint.
         output.WriteEnum((int) Type);
       }
-      if (Subtype != global::CommonProto.MailSubType.MstAll) {
+      if (Subtype != global::CommonProto.MailSubType.Null) {
         output.WriteRawTag(24);
         output.WriteEnum((int) Subtype);
       }
@@ -353,10 +353,10 @@ namespace CommonProto {
       if (MailIndex != 0) {
         size += 1 + pb::CodedOutputStream.ComputeInt32Size(MailIndex);
       }
-      if (Type != global::CommonProto.MailType.MSystem) {
+      if (Type != global::CommonProto.MailType.Null) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Type);
       }
-      if (Subtype != global::CommonProto.MailSubType.MstAll) {
+      if (Subtype != global::CommonProto.MailSubType.Null) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Subtype);
       }
       if (Subject.Length != 0) {
@@ -405,10 +405,10 @@ namespace CommonProto {
       if (other.MailIndex != 0) {
         MailIndex = other.MailIndex;
       }
-      if (other.Type != global::CommonProto.MailType.MSystem) {
+      if (other.Type != global::CommonProto.MailType.Null) {
         Type = other.Type;
       }
-      if (other.Subtype != global::CommonProto.MailSubType.MstAll) {
+      if (other.Subtype != global::CommonProto.MailSubType.Null) {
         Subtype = other.Subtype;
       }
       if (other.Subject.Length != 0) {

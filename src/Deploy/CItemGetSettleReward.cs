@@ -339,6 +339,13 @@ namespace Deploy {
 
   }
 
+  /// <summary>Values of CItemGetSettleReward.Status, numbered as SettleStatus.</summary>
+  public enum CItemGetSettleReward_Status {
+    ECanNotReceive = 0,
+    ERecevieAble = 1,
+    ERecevied = 2,
+  }
+
   #endregion
 
 }

@@ -33,7 +33,7 @@ namespace Deploy {
 
     /// <summary>Field number for the "ItemType" field.</summary>
     public const int ItemTypeFieldNumber = 1;
-    private global::PkgRes.ItemType itemType_ = global::PkgRes.ItemType.PkgItemNil;
+    private global::PkgRes.ItemType itemType_ = global::PkgRes.ItemType.Null;
     public global::PkgRes.ItemType ItemType {
       get { return itemType_; }
       set {
@@ -80,8 +80,8 @@ namespace Deploy {
 
     public override int GetHashCode() {
       int hash = 1;
-      // PkgItemNil is the enum default and counts as unset, like zero for the ints.
-      if (ItemType != global::PkgRes.ItemType.PkgItemNil) hash ^= ItemType.GetHashCode();
+      // ItemType.Null is the enum default and counts as unset, like zero for the ints.
+      if (ItemType != global::PkgRes.ItemType.Null) hash ^= ItemType.GetHashCode();
       if (Count != 0) hash ^= Count.GetHashCode();
       if (Price != 0) hash ^= Price.GetHashCode();
       return hash;
@@ -92,7 +92,7 @@ namespace Deploy {
     }
 
     public void WriteTo(pb::CodedOutputStream output) {
-      if (ItemType != global::PkgRes.ItemType.PkgItemNil) {
+      if (ItemType != global::PkgRes.ItemType.Null) {
         output.WriteRawTag(8);
         // The enum is written as its int value; a value the enum does not name is still sent as
         // its number.
@@ -111,7 +111,7 @@ namespace Deploy {
     public int CalculateSize() {
       int size = 0;
       // Enum values use the same varint sizing as int32, so negative values take 10 bytes.
-      if (ItemType != global::PkgRes.ItemType.PkgItemNil) {
+      if (ItemType != global::PkgRes.ItemType.Null) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ItemType);
       }
       if (Count != 0) {
@@ -127,7 +127,7 @@ namespace Deploy {
       if (other == null) {
         return;
       }
-      if (other.ItemType != global::PkgRes.ItemType.PkgItemNil) {
+      if (other.ItemType != global::PkgRes.ItemType.Null) {
         ItemType = other.ItemType;
       }
       if (other.Count != 0) {

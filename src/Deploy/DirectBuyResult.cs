@@ -171,6 +171,13 @@ namespace Deploy {
       }
     }
 
+    public static class Types {
+      /// <summary>Values of MailShip; 0, the unset default, is a purchase not shipped by mail.</summary>
+      public enum ENtfDirectBuyOrderMailShip {
+        NOTFROMMAIL = 0,
+      }
+    }
+
   }
 
 }

@@ -428,6 +428,18 @@ namespace Deploy {
     /// This is the highest code in use, so the next one added takes 2105.
     /// </summary>
     [pbr::OriginalName("kErrorGoodsNoShip")] KErrorGoodsNoShip = 2104,
+    // Names the game code uses for codes above.
+    [pbr::OriginalName("Ret_Ok", PreferredAlias = false)] Ret_Ok = 0,
+    [pbr::OriginalName("Ret_PlayStateNotMatch", PreferredAlias = false)] Ret_PlayStateNotMatch = 2005,
+    [pbr::OriginalName("Ret_Gfs_LoginInvalid", PreferredAlias = false)] Ret_Gfs_LoginInvalid = 2044,
+    [pbr::OriginalName("Ret_YouDoCallTooFast", PreferredAlias = false)] Ret_YouDoCallTooFast = 2047,
+    [pbr::OriginalName("Ret_PayInvalidToken", PreferredAlias = false)] Ret_PayInvalidToken = 2100,
+    [pbr::OriginalName("Ret_OwnedMail", PreferredAlias = false)] Ret_OwnedMail = 2070,
+    [pbr::OriginalName("Ret_OutOfDate", PreferredAlias = false)] Ret_OutOfDate = 2054,
+    [pbr::OriginalName("Ret_ShouldCaptcha")] Ret_ShouldCaptcha = 3001,
+    [pbr::OriginalName("Ret_DynamicCollectionNotNull")] Ret_DynamicCollectionNotNull = 3002,
+    [pbr::OriginalName("Ret_YouDoCallTooFast2")] Ret_YouDoCallTooFast2 = 3003,
+    [pbr::OriginalName("Ret_ChapterPrivatePolicyAgree")] Ret_ChapterPrivatePolicyAgree = 3004,
   }
 
   #endregion

@@ -408,10 +408,10 @@ namespace Deploy {
     /// <summary>Field number for the "mailType" field.</summary>
     public const int MailTypeFieldNumber = 1;
     /// <summary>
-    /// SYSTEM is the default, so an explicit SYSTEM cannot be told apart from an unset field after
+    /// Null is the default, so an explicit Null cannot be told apart from an unset field after
     /// a round trip.
     /// </summary>
-    private global::CommonProto.MailType mailType_ = global::CommonProto.MailType.SYSTEM;
+    private global::CommonProto.MailType mailType_ = global::CommonProto.MailType.Null;
     public global::CommonProto.MailType MailType {
       get { return mailType_; }
       set {
@@ -450,7 +450,7 @@ namespace Deploy {
 
     public override int GetHashCode() {
       int hash = 1;
-      if (MailType != global::CommonProto.MailType.SYSTEM) hash ^= MailType.GetHashCode();
+      if (MailType != global::CommonProto.MailType.Null) hash ^= MailType.GetHashCode();
       hash ^= mailIndexList_.GetHashCode();
       return hash;
     }
@@ -460,7 +460,7 @@ namespace Deploy {
     }
 
     public void WriteTo(pb::CodedOutputStream output) {
-      if (MailType != global::CommonProto.MailType.SYSTEM) {
+      if (MailType != global::CommonProto.MailType.Null) {
         output.WriteRawTag(8);
         output.WriteEnum((int) MailType);
       }
@@ -471,7 +471,7 @@ namespace Deploy {
 
     public int CalculateSize() {
       int size = 0;
-      if (MailType != global::CommonProto.MailType.SYSTEM) {
+      if (MailType != global::CommonProto.MailType.Null) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) MailType);
       }
       size += mailIndexList_.CalculateSize(_repeated_mailIndexList_codec);
@@ -482,8 +482,8 @@ namespace Deploy {
       if (other == null) {
         return;
       }
-      // A SYSTEM value in other never overwrites ours, because it cannot be told apart from unset.
-      if (other.MailType != global::CommonProto.MailType.SYSTEM) {
+      // A Null value in other never overwrites ours, because it cannot be told apart from unset.
+      if (other.MailType != global::CommonProto.MailType.Null) {
         MailType = other.MailType;
       }
       // Indexes from other are appended after ours, and duplicates are kept.
@@ -727,7 +727,7 @@ namespace Deploy {
 
     /// <summary>Field number for the "mailType" field.</summary>
     public const int MailTypeFieldNumber = 1;
-    private global::CommonProto.MailType mailType_ = global::CommonProto.MailType.SYSTEM;
+    private global::CommonProto.MailType mailType_ = global::CommonProto.MailType.Null;
     public global::CommonProto.MailType MailType {
       get { return mailType_; }
       set {
@@ -752,7 +752,7 @@ namespace Deploy {
 
     public override int GetHashCode() {
       int hash = 1;
-      if (MailType != global::CommonProto.MailType.SYSTEM) hash ^= MailType.GetHashCode();
+      if (MailType != global::CommonProto.MailType.Null) hash ^= MailType.GetHashCode();
       return hash;
     }
 
@@ -761,9 +761,9 @@ namespace Deploy {
     }
 
     public void WriteTo(pb::CodedOutputStream output) {
-      // SYSTEM is the default and is never written. A request for SYSTEM mails therefore
-      // serializes to zero bytes, and the receiver reads the missing field back as SYSTEM.
-      if (MailType != global::CommonProto.MailType.SYSTEM) {
+      // Null is the default and is never written. A request with Null therefore serializes to
+      // zero bytes, and the receiver reads the missing field back as Null.
+      if (MailType != global::CommonProto.MailType.Null) {
         output.WriteRawTag(8);
         output.WriteEnum((int) MailType);
       }
@@ -771,7 +771,7 @@ namespace Deploy {
 
     public int CalculateSize() {
       int size = 0;
-      if (MailType != global::CommonProto.MailType.SYSTEM) {
+      if (MailType != global::CommonProto.MailType.Null) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) MailType);
       }
       return size;
@@ -781,7 +781,7 @@ namespace Deploy {
       if (other == null) {
         return;
       }
-      if (other.MailType != global::CommonProto.MailType.SYSTEM) {
+      if (other.MailType != global::CommonProto.MailType.Null) {
         MailType = other.MailType;
       }
     }
@@ -833,7 +833,7 @@ namespace Deploy {
 
     /// <summary>Field number for the "mailType" field.</summary>
     public const int MailTypeFieldNumber = 1;
-    private global::CommonProto.MailType mailType_ = global::CommonProto.MailType.SYSTEM;
+    private global::CommonProto.MailType mailType_ = global::CommonProto.MailType.Null;
     public global::CommonProto.MailType MailType {
       get { return mailType_; }
       set {
@@ -872,7 +872,7 @@ namespace Deploy {
 
     public override int GetHashCode() {
       int hash = 1;
-      if (MailType != global::CommonProto.MailType.SYSTEM) hash ^= MailType.GetHashCode();
+      if (MailType != global::CommonProto.MailType.Null) hash ^= MailType.GetHashCode();
       hash ^= mailList_.GetHashCode();
       return hash;
     }
@@ -882,7 +882,7 @@ namespace Deploy {
     }
 
     public void WriteTo(pb::CodedOutputStream output) {
-      if (MailType != global::CommonProto.MailType.SYSTEM) {
+      if (MailType != global::CommonProto.MailType.Null) {
         output.WriteRawTag(8);
         output.WriteEnum((int) MailType);
       }
@@ -891,7 +891,7 @@ namespace Deploy {
 
     public int CalculateSize() {
       int size = 0;
-      if (MailType != global::CommonProto.MailType.SYSTEM) {
+      if (MailType != global::CommonProto.MailType.Null) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) MailType);
       }
       size += mailList_.CalculateSize(_repeated_mailList_codec);
@@ -902,7 +902,7 @@ namespace Deploy {
       if (other == null) {
         return;
       }
-      if (other.MailType != global::CommonProto.MailType.SYSTEM) {
+      if (other.MailType != global::CommonProto.MailType.Null) {
         MailType = other.MailType;
       }
       // This appends, so merging the same list twice doubles every MailDetail.
@@ -959,7 +959,7 @@ namespace Deploy {
 
     /// <summary>Field number for the "mailType" field.</summary>
     public const int MailTypeFieldNumber = 1;
-    private global::CommonProto.MailType mailType_ = global::CommonProto.MailType.SYSTEM;
+    private global::CommonProto.MailType mailType_ = global::CommonProto.MailType.Null;
     public global::CommonProto.MailType MailType {
       get { return mailType_; }
       set {
@@ -984,7 +984,7 @@ namespace Deploy {
 
     public override int GetHashCode() {
       int hash = 1;
-      if (MailType != global::CommonProto.MailType.SYSTEM) hash ^= MailType.GetHashCode();
+      if (MailType != global::CommonProto.MailType.Null) hash ^= MailType.GetHashCode();
       return hash;
     }
 
@@ -993,8 +993,8 @@ namespace Deploy {
     }
 
     public void WriteTo(pb::CodedOutputStream output) {
-      // As in the request, SYSTEM writes nothing, so a response for SYSTEM is zero bytes long.
-      if (MailType != global::CommonProto.MailType.SYSTEM) {
+      // As in the request, Null writes nothing, so such a response is zero bytes long.
+      if (MailType != global::CommonProto.MailType.Null) {
         output.WriteRawTag(8);
         output.WriteEnum((int) MailType);
       }
@@ -1002,7 +1002,7 @@ namespace Deploy {
 
     public int CalculateSize() {
       int size = 0;
-      if (MailType != global::CommonProto.MailType.SYSTEM) {
+      if (MailType != global::CommonProto.MailType.Null) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) MailType);
       }
       return size;
@@ -1012,7 +1012,7 @@ namespace Deploy {
       if (other == null) {
         return;
       }
-      if (other.MailType != global::CommonProto.MailType.SYSTEM) {
+      if (other.MailType != global::CommonProto.MailType.Null) {
         MailType = other.MailType;
       }
     }

@@ -5,50 +5,6 @@ using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
 using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
-/// <summary>Holder for reflection information generated from CliShareRes.proto</summary>
-public static class CliShareResReflection {
-  #region Descriptor
-  /// <summary>File descriptor for CliShareRes.proto</summary>
-  public static pbr::FileDescriptor Descriptor {
-    get { return descriptor; }
-  }
-  private static pbr::FileDescriptor descriptor;
-  
-  static CliShareResReflection() {
-    // The Base64 text is the serialized schema for these records, decoded once when this type is
-    // first touched. Its field numbers and types must agree with the tags that WriteTo and
-    // MergeFrom use below. A malformed string throws at type initialization, and every later
-    // access to this type then fails.
-    byte[] descriptorData = global::System.Convert.FromBase64String(
-        string.Concat(
-          "ChFDbGlTaGFyZVJlcy5wcm90bxoMQ29tbW9uLnByb3RvIoABChBDbGllbnRT",
-          "aGFyZUNvbmYSCgoCaWQYASABKAUSDQoFdGl0bGUYAiABKAkSDAoEZGVzYxgD",
-          "IAEoCRISCgp3eFVybElkeBgEIAEoBRISCgpxcVVybElkeBgFIAEoBRISCgp3",
-          "YlVybElkeBgGIAEoBRISCgpoNVVybElkeBgHIAEoBRIVCg1taW5pVXJsSWR4",
-          "GAggASgFEhQKDG1pbmlQaWNOYW1lGAkgASgJEhEKCWljb25OYW1lGAogASgJ",
-          "EhAKCGljb25VcmwYCyABKAUSHwoJc2hhcmVUeXBlGAwgASgOMgwuU2hhcmVU",
-          "eXBlRGVmEhUKDXNoYXJlUGFyYW1UeXBlGA0gASgFEhMKB3BpY05hbWUYDiAB",
-          "KAkiQwoUQ2xpZW50U2hhcmVDb25mTGlzdBIrCghsaXN0RGF0YRgBIAMoCzIZ",
-          "LlBrZ1Jlcy5DbGllbnRTaGFyZUNvbmYiOgoZQ2xpZW50U2hhcmVVcmxJbmRl",
-          "eENvbmYSCgoCaWQYASABKAUSCwoDdXJsGAIgASgJIkkKH0NsaWVudFNoYXJl",
-          "VXJsSW5kZXhDb25mTGlzdBImCghsaXN0RGF0YRgBIAMoCzIULlBrZ1Jlcy5D",
-          "bGllbnRTaGFyZVVybEluZGV4Q29uZkIQqgINUGtnUmVzLkNvbmZpZ2IGcHJv",
-          "dG8z"));
-    // The order of the four type entries fixes the MessageTypes indexes 0 to 3 that each class's
-    // Descriptor reads. Each name array must also follow the schema's field order, so reordering
-    // one side without the other mislabels fields.
-    descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-        new pbr::FileDescriptor[] { global::CommonReflection.Descriptor, },
-        new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
-          new pbr::GeneratedClrTypeInfo(typeof(global::PkgRes.ClientShareConf), global::PkgRes.ClientShareConf.Parser, new[]{ "Id", "Title", "Desc", "WxUrlIdx", "QqUrlIdx", "WbUrlIdx", "H5UrlIdx", "MiniUrlIdx", "MiniPicName", "IconName", "IconUrl", "ShareType", "ShareParam", "PicName" }, null, null, null),
-          new pbr::GeneratedClrTypeInfo(typeof(global::PkgRes.ClientShareConfList), global::PkgRes.ClientShareConfList.Parser, new[]{ "ListData" }, null, null, null),
-          new pbr::GeneratedClrTypeInfo(typeof(global::PkgRes.ClientShareUrlIndexConf), global::PkgRes.ClientShareUrlIndexConf.Parser, new[]{ "Id", "Url" }, null, null, null),
-          new pbr::GeneratedClrTypeInfo(typeof(global::PkgRes.ClientShareUrlIndexConfList), global::PkgRes.ClientShareUrlIndexConfList.Parser, new[]{ "ListData" }, null, null, null)
-        }));
-  }
-  #endregion
-  
-}
 #region Messages
 namespace PkgRes {
 
@@ -61,7 +17,7 @@ public sealed class ClientShareConf : pb::IMessage<ClientShareConf> {
   public static pb::MessageParser<ClientShareConf> Parser { get { return _parser; } }
 
   public static pbr::MessageDescriptor Descriptor {
-    get { return global::CliShareResReflection.Descriptor.MessageTypes[0]; }
+    get { return global::PkgRes.CliShareResReflection.Descriptor.MessageTypes[0]; }
   }
 
   pbr::MessageDescriptor pb::IMessage.Descriptor {
@@ -216,8 +172,8 @@ public sealed class ClientShareConf : pb::IMessage<ClientShareConf> {
 
   /// <summary>Field number for the "shareType" field.</summary>
   public const int ShareTypeFieldNumber = 12;
-  private global::ShareType shareType_ = 0;
-  public global::ShareType ShareType {
+  private global::PkgRes.ShareType shareType_ = 0;
+  public global::PkgRes.ShareType ShareType {
     get { return shareType_; }
     set {
       shareType_ = value;
@@ -528,7 +484,7 @@ public sealed class ClientShareConf : pb::IMessage<ClientShareConf> {
         case 96: {
           // The backing field is assigned directly, without a range check. An enum number that
           // ShareType does not declare is kept as its raw cast value rather than rejected.
-          shareType_ = (global::ShareType) input.ReadEnum();
+          shareType_ = (global::PkgRes.ShareType) input.ReadEnum();
           break;
         }
         case 104: {
@@ -554,7 +510,7 @@ public sealed class ClientShareConfList : pb::IMessage<ClientShareConfList> {
   public static pb::MessageParser<ClientShareConfList> Parser { get { return _parser; } }
 
   public static pbr::MessageDescriptor Descriptor {
-    get { return global::CliShareResReflection.Descriptor.MessageTypes[1]; }
+    get { return global::PkgRes.CliShareResReflection.Descriptor.MessageTypes[1]; }
   }
 
   pbr::MessageDescriptor pb::IMessage.Descriptor {
@@ -667,7 +623,7 @@ public sealed class ClientShareUrlIndexConf : pb::IMessage<ClientShareUrlIndexCo
   public static pb::MessageParser<ClientShareUrlIndexConf> Parser { get { return _parser; } }
 
   public static pbr::MessageDescriptor Descriptor {
-    get { return global::CliShareResReflection.Descriptor.MessageTypes[2]; }
+    get { return global::PkgRes.CliShareResReflection.Descriptor.MessageTypes[2]; }
   }
 
   pbr::MessageDescriptor pb::IMessage.Descriptor {
@@ -804,7 +760,7 @@ public sealed class ClientShareUrlIndexConfList : pb::IMessage<ClientShareUrlInd
   public static pb::MessageParser<ClientShareUrlIndexConfList> Parser { get { return _parser; } }
 
   public static pbr::MessageDescriptor Descriptor {
-    get { return global::CliShareResReflection.Descriptor.MessageTypes[3]; }
+    get { return global::PkgRes.CliShareResReflection.Descriptor.MessageTypes[3]; }
   }
 
   pbr::MessageDescriptor pb::IMessage.Descriptor {

@@ -377,6 +377,9 @@ namespace PkgRes {
     [pbr::OriginalName("ARTICLE_TYPE_IOS_VIP_CHARPTER")] IosVipCharpter = 9,
     ///<summary>安卓VIP RMB商品ID/这个3.0用不掉了，留给3.1+</summary>
     [pbr::OriginalName("ARTICLE_TYPE_ANDROID_VIP_CHARPTER")] AndroidVipCharpter = 10,
+    [pbr::OriginalName("ARTICLE_TYPE_GIFT")] Gift = 11,
+    [pbr::OriginalName("ARTICLE_TYPE_NEW_HAND")] NewHand = 12,
+    [pbr::OriginalName("ARTICLE_TYPE_VIP")] Vip = 13,
   }
 
   /// <summary>分数展示类型</summary>

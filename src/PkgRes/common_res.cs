@@ -261,10 +261,10 @@ namespace PkgRes {
     /// <summary>Field number for the "type" field.</summary>
     public const int TypeFieldNumber = 1;
     /// <summary>
-    /// ArticleTypeNull is the proto3 default. An item that was never assigned a type reads back as
-    /// ArticleTypeNull, not as null.
+    /// ArticleType.Null is the proto3 default. An item that was never assigned a type reads back as
+    /// ArticleType.Null, not as null.
     /// </summary>
-    private global::PkgRes.ArticleType type_ = global::PkgRes.ArticleType.ArticleTypeNull;
+    private global::PkgRes.ArticleType type_ = global::PkgRes.ArticleType.Null;
     public global::PkgRes.ArticleType Type {
       get { return type_; }
       set {
@@ -311,7 +311,7 @@ namespace PkgRes {
       int hash = 1;
       // Default-valued fields add nothing to the hash, which keeps it consistent with Equals: two
       // items equal by value always hash the same. For example, an all-default item hashes to 1.
-      if (Type != global::PkgRes.ArticleType.ArticleTypeNull) hash ^= Type.GetHashCode();
+      if (Type != global::PkgRes.ArticleType.Null) hash ^= Type.GetHashCode();
       if (Count != 0) hash ^= Count.GetHashCode();
       return hash;
     }
@@ -323,10 +323,10 @@ namespace PkgRes {
     }
 
     public void WriteTo(pb::CodedOutputStream output) {
-      // Fields equal to their default are not written at all (ArticleTypeNull for Type, 0 for
+      // Fields equal to their default are not written at all (ArticleType.Null for Type, 0 for
       // Count). An all-default item therefore serializes to zero bytes, and CalculateSize returns
       // 0 for it.
-      if (Type != global::PkgRes.ArticleType.ArticleTypeNull) {
+      if (Type != global::PkgRes.ArticleType.Null) {
         // Tag 8 is the field number shifted left three bits with wire type 0 (varint): (1 << 3) |
         // 0 = 8. The enum value follows as its int varint. If the field number or the wire type
         // changes, this byte must change with it, or readers will mis-route the value.
@@ -343,7 +343,7 @@ namespace PkgRes {
 
     public int CalculateSize() {
       int size = 0;
-      if (Type != global::PkgRes.ArticleType.ArticleTypeNull) {
+      if (Type != global::PkgRes.ArticleType.Null) {
         // The 1 covers the single tag byte, which is enough for field numbers 1 to 15. This sum
         // must skip exactly the same default fields that WriteTo skips, or the buffer size will
         // not match the bytes written.
@@ -360,9 +360,9 @@ namespace PkgRes {
       if (other == null) {
         return;
       }
-      // Merge copies only non-default values. A source whose Type is ArticleTypeNull or whose
+      // Merge copies only non-default values. A source whose Type is ArticleType.Null or whose
       // Count is 0 cannot reset a set value on the target back to the default.
-      if (other.Type != global::PkgRes.ArticleType.ArticleTypeNull) {
+      if (other.Type != global::PkgRes.ArticleType.Null) {
         Type = other.Type;
       }
       if (other.Count != 0) {
