@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using MidasPay;
+using MiniJSON;
 
 /// <summary>
 /// Test panel: each button builds a request, sends it to the payment service and writes a status

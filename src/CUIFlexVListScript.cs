@@ -1,17 +1,8 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using brivetor;
-using ResData;
-using GameLoader.Utils;
-using GameLoader.Utils.GameFileLoader;
-using GameLoader.Release;
-using ResCfg.Common;
-using ResCfg;
-using UnityEngine.Video;
 
 public class CUIFlexVListScript : CUIBaseListScript  {
     public int m_elementAmount;
@@ -391,7 +382,7 @@ public class CUIFlexVListScript : CUIBaseListScript  {
 
     protected void DispatchElementSelectChangedEvent()
     {
-        if (m_listSelectChangedEventID != UIEventEnum.EnumNullIndex)
+        if (m_listSelectChangedEventID != UIEventEnum.None)
         {
             DispatchUIEvent(m_listSelectChangedEventID, m_selectedElementIndex);
         }
@@ -399,7 +390,7 @@ public class CUIFlexVListScript : CUIBaseListScript  {
 
     protected void DispatchScrollStartHoldEvent(int index)
     {
-        if (m_listScrollStartHoldEventID != UIEventEnum.EnumNullIndex)
+        if (m_listScrollStartHoldEventID != UIEventEnum.None)
         {
             DispatchUIEvent(m_listScrollStartHoldEventID, index);
         }
@@ -407,7 +398,7 @@ public class CUIFlexVListScript : CUIBaseListScript  {
 
     protected void DispatchScrollEndHoldEvent(int index)
     {
-        if (m_listScrollEndHoldEventID != UIEventEnum.EnumNullIndex)
+        if (m_listScrollEndHoldEventID != UIEventEnum.None)
         {
             DispatchUIEvent(m_listScrollEndHoldEventID, index);
         }
@@ -415,7 +406,7 @@ public class CUIFlexVListScript : CUIBaseListScript  {
 
     protected void DispatchScrollStartDropEvent(int index)
     {
-        if (m_listScrollStartDropEventID != UIEventEnum.EnumNullIndex)
+        if (m_listScrollStartDropEventID != UIEventEnum.None)
         {
             DispatchUIEvent(m_listScrollStartDropEventID, index);
         }
@@ -423,7 +414,7 @@ public class CUIFlexVListScript : CUIBaseListScript  {
 
     protected void DispatchScrollEndDropEvent(int index)
     {
-        if (m_listScrollEndDropEventID != UIEventEnum.EnumNullIndex)
+        if (m_listScrollEndDropEventID != UIEventEnum.None)
         {
             DispatchUIEvent(m_listScrollEndDropEventID, index);
         }
@@ -431,7 +422,7 @@ public class CUIFlexVListScript : CUIBaseListScript  {
 
     protected void DispatchScrollChangedEvent()
     {
-        if (m_listScrollChangedEventID != UIEventEnum.EnumNullIndex)
+        if (m_listScrollChangedEventID != UIEventEnum.None)
         {
             // Sends drapElementIndex, which is -1 until SetStartDropElement runs. m_scrollValue is
             // not part of the event.

@@ -5,7 +5,6 @@ using System;
 using UnityEngine.UI;
 using System.Runtime.InteropServices;
 using brivetor;
-using pelsadex;
 
 /// <summary>
 /// Unity component that wraps the Java-side player singleton and draws its Y, U and V planes onto

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using brivetor;
 
 /// <summary>
 /// 获取配置信息类

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-using DataCenter;
+using brivetor;
 
 public class GeEndCoverUIController : BasePopupWindowController
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using DataCenter;
+using brivetor;
 
 public class HiddenStoryUIController : BasePopupWindowController
 {

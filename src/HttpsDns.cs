@@ -26,7 +26,7 @@ public class HttpsDns
             if (_instance == null)
             {
                 _instance = new HttpsDns();
-
+                _instance.Init();
             }
             return _instance;
         }
@@ -86,7 +86,7 @@ public class HttpsDns
             return m_IpCaches[hostHame];
         }
 
-        // Requires Init to have succeeded; otherwise m_dnsJo is null and this throws.
+        // Requires Init to have succeeded.
         string HttpDnsIP = m_dnsJo.Call<string>("getAddrByName", hostHame);
         if (HttpDnsIP != null)
         {

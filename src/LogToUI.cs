@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Logger = Framework.Logger;
 
 /// <summary>
 /// Collects log messages in memory and rewrites them to a numbered text file in the WriteLog folder

@@ -7,7 +7,7 @@ using UnityEngine;
 
 /// <summary>
 /// One row of the name-mapping table. The public fields and the parameterless constructor let
-/// XMLHelper serialize a list of rows.
+/// Mediator serialize a list of rows.
 /// </summary>
 public class MapDictXml
 {
@@ -43,12 +43,12 @@ public class MapDictXml
     /// <param name="dictlist">数据列表</param>
     public static void SaveXml(string path,List<MapDictXml> dictlist)
     {
-        XMLHelper.SerializerObject(path,dictlist);
+        Mediator.SerializerObject(path,dictlist);
     }
 
     public static List<MapDictXml> LoadXml(TextAsset textAsset)
     {
         // The cast expects the asset to hold a serialized List<MapDictXml>.
-        return (List<MapDictXml>)XMLHelper.DeSerializerObjectFromAsset(textAsset,typeof(List<MapDictXml>));
+        return (List<MapDictXml>)Mediator.DeSerializerObjectFromAsset(textAsset,typeof(List<MapDictXml>));
     }
 }

@@ -150,7 +150,7 @@ public class QTEDataStore : brivetor.DataStore
             this.script = v1;
         }
     }
-    public QTEDataStore() : base((uint)brivetor.DataStoreId.QTEScriptDataStore)
+    public QTEDataStore() : base((int)brivetor.DataStoreTags.QTEDataStore)
     {
         // The missing file leaves _tipsList empty. GetScript and RandomScript then throw on every
         // call.

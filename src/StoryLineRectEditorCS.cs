@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEditor;
 using brivetor;
 ///-----------------------------------------
 /// 剧情关卡里面滑动的界面
@@ -47,7 +46,7 @@ public class StoryLineRectEditorCS : MonoBehaviour
         this.chapterCount = cnt;
     }
 
-    public StoryBlockData CreateStorySmallNode(object obj)
+    public StoryBlockData CreateStorySmallNode(object obj = null)
     {
         if (SmallNodePrefab== null)
         {
@@ -64,7 +63,7 @@ public class StoryLineRectEditorCS : MonoBehaviour
     }
 
 
-    public StoryBlockData CreateStoryBigNode(object obj)
+    public StoryBlockData CreateStoryBigNode(object obj = null)
     {
         // Whatever was passed in is replaced by a scene-wide search for "NodeContainer".
         obj = GameObject.Find("NodeContainer");
@@ -86,7 +85,7 @@ public class StoryLineRectEditorCS : MonoBehaviour
 
     
 
-    public StoryBlockData CreateStoryLockNode(object obj)
+    public StoryBlockData CreateStoryLockNode(object obj = null)
     {
         obj = GameObject.Find("NodeContainer");
 

@@ -8,7 +8,7 @@ using brivetor;
 public class TaskQueue :BaseSystem{
 	static TaskQueue _instance = null;
 
-    public TaskQueue() :base((uint)SystemID.TASKQUEUE)
+    public TaskQueue() :base((uint)ClientSystemsEnum.UIQueue)
 	{
 		items = new Queue<TaskQueueItem>();
 		isRunning = false;
@@ -22,7 +22,7 @@ public class TaskQueue :BaseSystem{
 			{
 				// Looked up lazily and cached; stays null until the system lookup returns a
 				// TaskQueue.
-				_instance = SystemManager.Instance.GetSystemService((uint) SystemID.TASKQUEUE) as TaskQueue;
+				_instance = SystemManager.Instance.GetSystemService((uint) ClientSystemsEnum.UIQueue) as TaskQueue;
 			}
             return _instance;
         }

@@ -228,7 +228,7 @@ public class UIBuilder
     public T AttachAssetUIWindow<T>(EAssetID assetTypeID, UIWindowController InOwner, GameObject parent,
         Vector3 localPosition = new Vector3()) where T : UIWindow
     {
-        if (assetTypeID < EAssetID.UI_UGUI_WINDOW_ROOT || assetTypeID > EAssetID.UI_UGUI_WINDOW_DAILYCODING)
+        if (assetTypeID < EAssetID.UGUI_MIN || assetTypeID > EAssetID.UGUI_MAX)
         {
             Debug.LogWarning("You are trying to attach an not UI Prefab to UIRoot! jdoe");
         }

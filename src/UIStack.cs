@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using brivetor;
 
 /// <summary>
-/// One deferred popup: WindowType is shown again later. For MainClose entries this happens when
+/// One deferred popup: WindowType is shown again later. For OtherWindowClose entries this happens when
 /// OtherWindowType closes.
 /// </summary>
 public class UIStackData
@@ -61,7 +61,7 @@ public class UIStack : BaseSystem
     public List<UIStackData> mDataList = new List<UIStackData>();
 
     /// <summary>
-    /// Keeps one entry per WindowType, and the first one pushed wins. A MainClose entry whose
+    /// Keeps one entry per WindowType, and the first one pushed wins. An OtherWindowClose entry whose
     /// trigger is the new window takes over the new window's trigger instead of adding an entry, so
     /// the chain is collapsed.
     /// </summary>
@@ -75,7 +75,7 @@ public class UIStack : BaseSystem
             {
                 return;
             }
-            else if(temp != null && temp.OtherWindowType == data.WindowType && temp.ActiveType == UIStackActiveType.MainClose && data.ActiveType == UIStackActiveType.MainClose)
+            else if(temp != null && temp.OtherWindowType == data.WindowType && temp.ActiveType == UIStackActiveType.OtherWindowClose && data.ActiveType == UIStackActiveType.OtherWindowClose)
             {
                 temp.OtherWindowType = data.OtherWindowType;
                 return;
@@ -112,7 +112,7 @@ public class UIStack : BaseSystem
     }
 
     /// <summary>
-    /// Reopens only the first MainClose entry triggered by this window type and then removes it;
+    /// Reopens only the first OtherWindowClose entry triggered by this window type and then removes it;
     /// other matches wait for a later close.
     /// </summary>
     public void OnPopupWindowClose(BasePopupWindowController window)
@@ -125,7 +125,7 @@ public class UIStack : BaseSystem
             for (int i = 0; i < mDataList.Count; i++)
             {
                 temp = mDataList[i];
-                if (temp != null && temp.ActiveType == UIStackActiveType.MainClose && temp.OtherWindowType == type)
+                if (temp != null && temp.ActiveType == UIStackActiveType.OtherWindowClose && temp.OtherWindowType == type)
                 {
                     tempData = temp;
                     GUIManager.Instance.UISceneObject.ShowPopupWindow(temp.WindowType,temp.Paras,0);
@@ -145,7 +145,7 @@ public class UIStack : BaseSystem
     }
 
     /// <summary>
-    /// MainClose entries are dropped on scene change; entries of other kinds survive.
+    /// OtherWindowClose entries are dropped on scene change; entries of other kinds survive.
     /// </summary>
     void ClearOtherWindowCloseData()
     {
@@ -155,7 +155,7 @@ public class UIStack : BaseSystem
             for (int i = mDataList.Count - 1; i >= 0; i--)
             {
                 temp = mDataList[i];
-                if(temp != null && temp.ActiveType == UIStackActiveType.MainClose)
+                if(temp != null && temp.ActiveType == UIStackActiveType.OtherWindowClose)
                 {
                     mDataList.Remove(temp);
                 }

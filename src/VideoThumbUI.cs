@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
+using brivetor;
 /// <summary>
 /// 搜寻视频拖动进度条看到的缩略图
 /// </summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using MidasPay;
+using MiniJSON;
 
 /// <summary>
 /// Developer test screen. OnGUI redraws every button each frame, and a clicked button builds one

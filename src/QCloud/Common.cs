@@ -23,7 +23,7 @@ namespace QCloud {
 					if (remotePath != string.Empty) {
 						remotePath += "/";
 					}
-					remotePath += brivetor.HttpUtility.UrlEncode(segment).Replace("+", "%20");
+					remotePath += System.Net.WebUtility.UrlEncode(segment).Replace("+", "%20");
 				}
 			}
 			// The result always starts with "/". For example, "a/b" becomes "/a/b".

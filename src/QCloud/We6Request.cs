@@ -21,7 +21,7 @@ namespace QCloud {
 				if (HttpMethod.Get == requestMethod) {
 					string tempString = string.Empty;
 					foreach (string key in data.Keys) {
-						tempString += string.Format("{0}={1}&", key, brivetor.HttpUtility.UrlEncode(data[key].ToString()));
+						tempString += string.Format("{0}={1}&", key, WebUtility.UrlEncode(data[key].ToString()));
 					}
 					tempString = tempString.TrimEnd('&');
 

@@ -1,10 +1,6 @@
 using System;
 using UnityEngine;
 using Apollo;
-using GameFramework;
-using Utils;
-using Protocol;
-using Deploy;
 
 namespace brivetor
 {

@@ -98,7 +98,7 @@ namespace brivetor
             
             // Progress shows only for a locked achievement tied to a quest with a visible progress
             // type.
-            bool showProgress = progressConf !=null && progressConf.PrgressShowtype != ProgressShowType.None && progressConf.QuestId != 0 && !noteDataStore.IsUnlockAchievement(progressConf.Id);
+            bool showProgress = progressConf !=null && progressConf.PrgressShowtype != ProgressShowType.Null && progressConf.QuestId != 0 && !noteDataStore.IsUnlockAchievement(progressConf.Id);
             Utility.CustomSetActive(ObjProgress, showProgress);
             Utility.CustomSetActive(Progress.gameObject, showProgress);
             Utility.CustomSetActive(TextDesc.gameObject, progressConf != null && !noteDataStore.IsUnlockAchievement(progressConf.Id));

@@ -30,7 +30,7 @@ namespace brivetor
         public Text GiveFlowerName;
 
         private ActorConf m_actorConf;
-        private ActorItemType m_actorItemType = ActorItemType.None;
+        private ActorItemType m_actorItemType = ActorItemType.NUll;
 
         private void Init()
         {
@@ -63,7 +63,7 @@ namespace brivetor
         {
             // SetActorItemType must have been called before the row is clicked. Otherwise the
             // click is logged and ignored.
-            if (m_actorItemType == ActorItemType.None)
+            if (m_actorItemType == ActorItemType.NUll)
             {
                 Debug.LogError("OnGiveFlowerClicked ActorItemType is null");
                 return;

@@ -20,7 +20,7 @@ namespace brivetor
 			}
 			
 			isRead = true;
-			ApolloInfo info = new ApolloInfo(GameFramework.CommonDefine.QQ_APPID, GameFramework.CommonDefine.WX_APPID, 102400, string.Empty);
+			ApolloInfo info = new ApolloInfo(CommonDefine.QQ_APPID, CommonDefine.WX_APPID, 102400, string.Empty);
 			
 			info.ServiceId = 10287;
 

@@ -140,7 +140,7 @@ namespace brivetor
                             {
                                 ShowAreaNotSupport();
                             }
-                        }), string.Empty, MessageBoxButtonsType.OKCancel, 0, textBtnLeft: "是", textBtnRight: "不是");
+                        }), string.Empty, MessageBoxButtonsType.OKCancel, 0, okButtonText: "是", cancelButtonText: "不是");
             }
         }
 

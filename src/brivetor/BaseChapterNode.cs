@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using brivetor;
 using System.IO;
 using Google.Protobuf;
-using Sdk;
-using HedgehogTeam.EasyTouch;
 
 namespace brivetor
 {

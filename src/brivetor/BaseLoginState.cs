@@ -1,9 +1,5 @@
 using UnityEngine;
 using System.Security.Cryptography;
-using GameFramework;
-using Utils;
-using qMiniClient;
-using Assets.Scripts.GameLogic;
 using Apollo;
 using Deploy;
 

@@ -1,5 +1,4 @@
 using UnityEngine.UI;
-using UnityEngine.Playables;
 
 namespace brivetor
 {

@@ -4,7 +4,7 @@ namespace brivetor
     /// Base for systems identified by SystemID. Each default reports success or does nothing, so a
     /// subclass overrides only what it needs.
     /// </summary>
-    public abstract class BaseSystem
+    public abstract partial class BaseSystem
     {
         private uint m_SystemID;
 

@@ -14,7 +14,7 @@ namespace brivetor
     {
         public RankInfo m_rankInfo = null;
         [HideInInspector]
-        public RankType m_rankType = RankType.Invalid;
+        public RankType m_rankType = RankType.Null;
 
         /// <summary>
         /// Serialized so it shows in the inspector. It is true after ClearContent and false again

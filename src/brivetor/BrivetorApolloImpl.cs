@@ -359,6 +359,7 @@ namespace brivetor
         Account,
         LoginMsg,
         SubmitLocalData,
+        ALL,
     }
     /// <summary>
     /// None is 0, the default when no pay type is set.
@@ -395,10 +396,12 @@ namespace brivetor
 
     public enum EndType
     {
+        None = -1,
         Normal = 0,     //普通end
         GeEnd,          //答疑篇end
         BeEnd,          //BEend
-        TotalEnd        //总end
+        TotalEnd,       //总end
+        BeNotEnd,
     }
 
     public enum EnterSendType
@@ -668,10 +671,10 @@ namespace brivetor
     }
 
     /// <summary>
-    /// type defaults to 0, which is not a NoticeType member and is not None (-1), so a new struct
+    /// type defaults to 0, which is not a NoticeType member and is not None (-1), so a new NoticeMsg
     /// must have its type set.
     /// </summary>
-    public struct NoticeMsg
+    public class NoticeMsg
     {
         public NoticeType type;
         public string MsgTitle;
@@ -903,6 +906,7 @@ namespace brivetor
 
     public enum TvChapterBuySource
     {
+        None = -1,
         Normal, // 通过普通方式购买
         TvCdk,  // 通过电视Cdk兑换
     }

@@ -1,21 +1,10 @@
 using UnityEngine;
 using UnityEngine.UI;
 using brivetor;
-using Sdk;
 using Google.Protobuf.Collections;
 
 namespace brivetor
 {
-    /// <summary>
-    /// Display states of a bundle row in the shop.
-    /// </summary>
-    public enum BuyItemState
-    {
-        Buyed = 1,
-        CanBuy = 2,
-        Hide = 3
-    }
-
 
     public class BuyItemControl : MonoBehaviour
     {

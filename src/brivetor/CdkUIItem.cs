@@ -1,14 +1,12 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Framework.Managers;
-using qy.pb.nps.client;
 
 using Deploy;
 using PkgRes;
 
 using Apollo;
-using ApolloWrapper;
+using static brivetor.ApolloWrapper;
 
 namespace brivetor
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Deploy;
-using game;
 
 namespace brivetor
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using synozo.message;
 using System.Collections.Generic;
 
 namespace brivetor

@@ -646,7 +646,7 @@ namespace brivetor {
             ApolloPlatform platform = param.Platform;
             // With a system proxy set, the URL is used directly; otherwise HTTP DNS addresses are
             // preferred, falling back to the URL.
-            System.Net.WebProxy webProxy = (System.Net.WebProxy) System.Net.WebRequest.GetSystemWebProxy ();
+            System.Net.WebProxy webProxy = System.Net.WebRequest.GetSystemWebProxy () as System.Net.WebProxy;
             if (webProxy != null && webProxy.Address != null && !string.IsNullOrEmpty (webProxy.Address.AbsoluteUri)) {
                 mConnector = IApollo.Instance.CreateApolloConnection (platform, param.Url);
             } else {

@@ -2,7 +2,6 @@ namespace brivetor
 {
     using Apollo;
     using Deploy;
-    using Unity_GameFramework.Utility;
 
     /// <summary>
     /// 连接参数类

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using game;
 
 namespace brivetor
 {
@@ -77,7 +76,7 @@ namespace brivetor
         /// <summary>
         /// Notifies in list order; null entries are skipped.
         /// </summary>
-        public virtual void RefreshSubscribers(string PropertyTag, int ArrayIndex)
+        public virtual void RefreshSubscribers(string PropertyTag, int ArrayIndex = 0)
         {
             for (int i = 0; i < SubscriberNotifies.Count; ++i)
             {

@@ -1,6 +1,5 @@
 using IIPSMobile;
 using UnityEngine;
-using ApolloWrapper;
 
 namespace brivetor
 {

@@ -44,7 +44,7 @@ namespace brivetor
                 return;
             }
 
-            if (rankType == RankType.Invalid)
+            if (rankType == RankType.Null)
             {
                 Debug.LogError("ExplorRankUIListItem RankType is null");
                 ClearContent();

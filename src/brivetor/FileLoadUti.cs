@@ -1,5 +1,4 @@
 using UnityEngine;
-using Logger = Framework.Logger;
 using LitJson;
 
 

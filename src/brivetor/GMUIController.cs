@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using qgame;
-using qf_photograph;
-using ApolloWrapper;
 using Deploy;
 using Google.Protobuf.Collections;
 

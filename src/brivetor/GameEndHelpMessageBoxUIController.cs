@@ -1,9 +1,6 @@
-using qf_photograph;
-using ApolloWrapper;
 using UnityEngine;
 using UnityEngine.UI;
 using Deploy;
-using qgame;
 
 namespace brivetor
 {

@@ -233,11 +233,11 @@ namespace brivetor
             return false;
         }
 
-        protected override PkgRes.SoundTags CloseSoundTag
+        protected override SoundTags CloseSoundTag
         {
             get
             {
-                return PkgRes.SoundTags.UI_back;
+                return SoundTags.UI_back;
             }
         }
         public override ReciveRemoteCommandLayer ReciveRemoteLayer
@@ -261,7 +261,7 @@ namespace brivetor
 
             UIUtil.RegisterButtonClick(m_View.GetUINode("m_BEGoStoryLine"), OnGoStoryLineClick);
             UIUtil.RegisterButtonClick(m_View.GetUINode("m_BEGoStoryLine2"), OnGoStoryLineClick);
-            UIUtil.RegisterButtonClick(m_View.GetUINode("m_BtnHelp"), OnBtnHelpClick , PkgRes.SoundTags.PaymentButton_Press);
+            UIUtil.RegisterButtonClick(m_View.GetUINode("m_BtnHelp"), OnBtnHelpClick , SoundTags.PaymentButton_Press);
             UIUtil.RegisterButtonClick(m_View.GetUINode("m_NextCharpter"), OnGoNextCharpterClick);
 
             UIUtil.RegisterButtonClick(m_View.GetUINode("m_CharpterGoStoryLine"), OnGoStoryLineClick);
@@ -299,7 +299,7 @@ namespace brivetor
             {
                 canShowVideo = shareDS.IsStructShareCurVar(VarId.ChapterShareFigureProb, VarId.ChapterShareStructProb);
             }
-            shareDS.curGameEndShareType = canShowVideo ? ShareShowType.Video : ShareShowType.Pic;
+            shareDS.curGameEndShareType = canShowVideo ? ShareShowType.Struct : ShareShowType.Figure;
             ShowShareUI(true);
         }
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using brivetor;
-using Assets.Scripts.App;
 using System;
 
 namespace brivetor

@@ -1,6 +1,4 @@
-using Assets.Scripts.GameSystem;
 using Deploy;
-using MiniJSON;
 using System;
 using System.Collections.Generic;
 

@@ -6,17 +6,6 @@ using UnityEngine.UI;
 namespace brivetor
 {
     /// <summary>
-    /// Game tips type.
-    /// </summary>
-    public enum GameTipsType
-    {
-        /// <summary> 解锁成就 </summary>
-        Achievement,
-        /// <summary> 对话选项情报 </summary>
-        Note,
-    }
-
-    /// <summary>
     /// 数据类
     /// </summary>
     public class GameTipsParam

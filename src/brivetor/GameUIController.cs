@@ -1,9 +1,9 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
+using UnityEngine.UI.Extensions;
 using Deploy;
 using System;
-using UnityEngine.Events;
 using System.Collections.Generic;
 using Google.Protobuf.Collections;
 using System.Linq;
@@ -2849,7 +2849,7 @@ namespace brivetor
                 {
                     laggingJugment.sent_10_sec_message = true;
                     // At the lowest clarity the tip leaves out the advice to lower clarity.
-                    if (videoData.GetClarityToServer() == (int)CommonProto.Defn._SD)
+                    if (videoData.GetClarityToServer() == (int)CommonProto.Defn._270P)
                     {
                         ShowCommonTips(true, "网络不太好，尝试暂停一下加载后再看", true, 5f);
                     }

@@ -3,7 +3,6 @@ using FancyScrollView;
 using PkgRes;
 using UnityEngine;
 using UnityEngine.UI;
-using qy.pb.nps.client;
 
 namespace brivetor
 {

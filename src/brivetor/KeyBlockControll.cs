@@ -1,4 +1,3 @@
-using Common.Third;
 using LitJson;
 using UnityEngine;
 using UnityEngine.UI;

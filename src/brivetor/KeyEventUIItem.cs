@@ -1,5 +1,4 @@
 using Deploy;
-using NetWork;
 using PkgRes;
 using UnityEngine;
 using UnityEngine.UI;

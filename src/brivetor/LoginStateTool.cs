@@ -1,7 +1,6 @@
 using Apollo;
 using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 namespace brivetor

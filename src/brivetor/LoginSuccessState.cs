@@ -1,8 +1,6 @@
 namespace brivetor{
 	using UnityEngine;
 	using Deploy;
-	using Pathfinding.Serialization.JsonFx;
-	using Unity_GameFramework.Utility;
 
 	/// <summary>
 	/// Network-event handling once login has succeeded: account switch, timeouts, retry prompts,
@@ -165,7 +163,7 @@ namespace brivetor{
                 ApolloWrapper.Login.IsReSendMsgBoxShow = true;
                 string tip = GameNetHandler.Instance.NetWorkChannel.TimeOutShowTips(msg.Msg.Head.Cmd);
                 if (!string.IsNullOrEmpty(tip))
-                    GUIManager.Instance.UISceneObject.ShowMessageBox(tip, ShowMessageBoxBack, Utility.GetTextConfigStringByID(8), MessageBoxButtonsType.OKCancel, 0, Utility.GetTextConfigStringByID(9), Utility.GetTextConfigStringByID(10), userContext: msg);
+                    GUIManager.Instance.UISceneObject.ShowMessageBox(tip, ShowMessageBoxBack, Utility.GetTextConfigStringByID(8), MessageBoxButtonsType.OKCancel, 0, Utility.GetTextConfigStringByID(9), Utility.GetTextConfigStringByID(10), callBackObj: msg);
                 else
                     EventManger.Instance.SendEvent(EEventType.GameNetWorkEvent, (uint)EGameNetWorkEventID.OnNetMessageTimeOut, (uint)msg.Msg.Head.Cmd);
             }
@@ -190,7 +188,7 @@ namespace brivetor{
                 if (mCmd != Msg.Types.Cmd_C2G.C2GReqNull &&
                     mCmd != Msg.Types.Cmd_C2G.C2GReqSaveGame)
                 {
-                    GUIManager.Instance.UISceneObject.ShowMessageBox(mTimeOut, backHandle, Utility.GetTextConfigStringByID(8), MessageBoxButtonsType.OK, 0, null, null, forceCenter: true);
+                    GUIManager.Instance.UISceneObject.ShowMessageBox(mTimeOut, backHandle, Utility.GetTextConfigStringByID(8), MessageBoxButtonsType.OK, 0, null, null, alin: TextAnchor.MiddleCenter);
                 }
                 
 
@@ -245,7 +243,7 @@ namespace brivetor{
 
                 EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EUIEventID.OnGiveUpReconnect, callBackObj);
 
-                // The cast relies on the box having been opened with userContext: msg in
+                // The cast relies on the box having been opened with callBackObj: msg in
                 // OnGiveUpReconnect, so callBackObj is that NetMsgInfo here.
                 NetMsgInfo msgInfo = (NetMsgInfo)callBackObj;
 

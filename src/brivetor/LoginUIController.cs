@@ -1,9 +1,6 @@
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Google.Protobuf.Collections;
 using Apollo;
-using qmq;
-using qt;
 using UnityEngine.UI;
 using PkgRes;
 using System;
@@ -624,7 +621,7 @@ namespace brivetor
             if (ApolloWrapper.Login.CanShowLoginUIErrMsg())
             {
                 // An error with unknown source and code 0 is logged but gets no message box.
-                if (tmpData.Source!=ErrSource.ErrSrcUnknown || tmpData.Code != 0)
+                if (tmpData.Source!=EErrorSource.None || tmpData.Code != 0)
                 {
                     HandlerMsg(tmpData);
                 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CommonProto;
 using Deploy;
-using MiniJSON;
 using UnityEngine;
 
 namespace brivetor

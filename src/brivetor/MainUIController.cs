@@ -1,13 +1,11 @@
 using Apollo;
 using UnityEngine;
-using LuaInterface;
 using UnityEngine.UI;
+using Button = UnityEngine.UI.Button;
 using Deploy;
-using Debug = UnityEngine.Debug;
 using System.Collections;
 using CommonProto;
 using System.Collections.Generic;
-using GameFramework;
 using System;
 using UnityEngine.Networking;
 using Newtonsoft.Json;

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using PkgPush;
-using PkgPlayer;
 using System.Text;
 
 namespace brivetor

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using LuaInterface;
-using LuaHelper;
 
 namespace brivetor
 {

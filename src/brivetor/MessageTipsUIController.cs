@@ -1,7 +1,5 @@
-using dralato;
 using System;
 using System.Collections.Generic;
-using welvezaStandard;
 using UnityEngine;
 using UnityEngine.UI;
 

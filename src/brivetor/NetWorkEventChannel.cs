@@ -5,7 +5,7 @@ using Apollo;
 using Google.Protobuf.Collections;
 using UnityEngine;
 using Deploy;
-using ApolloWrapper;
+using static brivetor.ApolloWrapper;
 
 
 namespace brivetor
@@ -577,7 +577,7 @@ namespace brivetor
         /// without a choice and marks the played-video guide step; any other value hides the play
         /// tips and marks the new-player guide step.
         /// </summary>
-        public void StoryChooseReq(int req_choice, int req_clarity,bool req_NextChapterBtn, uint req_idx)
+        public void StoryChooseReq(int req_choice, int req_clarity,bool req_NextChapterBtn, uint req_idx = 0)
         {
             GUIManager.Instance.UISceneObject.ShowCommonRequestMsgAlert(10086);
 
@@ -814,7 +814,7 @@ namespace brivetor
                 PlayerDataStore playerDataStore = ClientDataStoreManger.Instance.FindOrBindDataStore<PlayerDataStore>();
 
                 playerDataStore.PlayerGoldCoin = (long)ack.ResCSRelive.CurrencntCoins;
-                playerDataStore.DeadReson = (Deploy.DeadReson)ack.ResCSRelive.DeadReson;
+                playerDataStore.DeadReson = ack.ResCSRelive.DeadReson;
                 //reset chapter props
                 ClientDataStoreManger.Instance.FindOrBindDataStore<PlayerDataStore>().RoleData.CurPlayChapter = ack.ResCSRelive.ResCSStoryChoose.ChapterId;
 

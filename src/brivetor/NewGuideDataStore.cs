@@ -12,7 +12,7 @@ namespace brivetor
     public class NewGuideDataStore : DataStore
     {
         public Dictionary<Novice_Type, ulong> noviceDataMap = new Dictionary<Novice_Type, ulong>();
-        public NewGuideDataStore() : base((int)DataStoreID.ID_NEWGUIDE)
+        public NewGuideDataStore() : base((int)DataStoreTags.NewGuideDataStore)
         {
         }
         public override void ReLogin()

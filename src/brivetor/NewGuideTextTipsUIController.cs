@@ -1,4 +1,3 @@
-using dralato;
 using UnityEngine;
 using UnityEngine.UI;
 

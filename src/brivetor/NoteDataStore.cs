@@ -18,7 +18,7 @@ namespace brivetor
         private Dictionary<int, AchievementInfo> achievementInfoDic = new Dictionary<int, AchievementInfo> ();
         private Dictionary<int, HiddenStoryInfo> hiddenStoryInfoDic = new Dictionary<int, HiddenStoryInfo> ();
 
-        public NoteDataStore () : base ((int) DataStoreID.ID_NOTE) { }
+        public NoteDataStore () : base ((int) DataStoreTags.NoteDataStore) { }
 
         public void SetInfo(MsgBody msg)
         {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Google.Protobuf.Collections;
-using CFUI;
-using UTIL;
 
 namespace brivetor
 {

@@ -8,7 +8,7 @@ namespace brivetor
     /// </summary>
     public class NoticeDataStore : DataStore
     {
-        public NoticeDataStore() : base((int)DataStoreID.ID_NOTICE)
+        public NoticeDataStore() : base((int)DataStoreTags.NoticeDataStore)
         {
         }
         

@@ -4,11 +4,8 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
-using Assets.Core;
 using Apollo;
-using CSProtocol;
 using System.Runtime.InteropServices;
-using CSHotProtocol;
 
 namespace brivetor
 {

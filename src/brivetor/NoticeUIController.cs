@@ -139,12 +139,12 @@ namespace brivetor
         private void OnNotShowNoticeTodayBtn1(GameObject obj)
         {
             // Both buttons change the same check mark: button 1 shows it and button 2 hides it.
-            RectTransform seslectedCheckMark = m_View.GetUINode("m_SButton2");
+            GameObject seslectedCheckMark = m_View.GetUINode("m_SButton2");
             Utility.CustomSetActive(seslectedCheckMark.gameObject, true);
         }
         private void OnNotShowNoticeTodayBtn2(GameObject obj)
         {
-            RectTransform seslectedCheckMark = m_View.GetUINode("m_SButton2");
+            GameObject seslectedCheckMark = m_View.GetUINode("m_SButton2");
             Utility.CustomSetActive(seslectedCheckMark.gameObject, false);
         }
         private void ClearAllNotice()

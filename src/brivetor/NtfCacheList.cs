@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CSHotProtocol;
-using CSProtocol;
-using CombatDeploy;
 using Deploy;
 
 namespace brivetor

@@ -223,7 +223,7 @@ namespace brivetor
                     Deploy.Button btn = info.Buttons[i];
                     StoryBlockInfo block = ClientDataStoreManger.Instance.FindOrBindDataStore<StoryLineDataStore>().GetTree().GetBlockInfo(btn.Blockid);
                     EndType endType = StoryLineDataStore.GetEndType(block);
-                    if (endType == EndType.NOTEND)
+                    if (endType == EndType.Normal)
                     {
                         return i;
                     }

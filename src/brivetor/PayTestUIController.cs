@@ -1,5 +1,4 @@
 using Apollo;
-using qfsdk;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -12,7 +12,7 @@ namespace brivetor
     {
         private Dictionary<int, ValueTagConf> valueTagConfDic = new Dictionary<int, ValueTagConf>();
         private Dictionary<int, PersonConf> personConfDic = new Dictionary<int, PersonConf>();
-        public PersonInfoDataStore() : base((int)DataStoreID.ID_PersonStory_INFO)
+        public PersonInfoDataStore() : base((int)DataStoreTags.PersonInfoDataStore)
         {
             List<ValueTagConf> valueTagList = new List<ValueTagConf>(DataConfigMgr.Instance.ValueTagConfig.listData);
             foreach (ValueTagConf conf in valueTagList)

@@ -4,6 +4,7 @@ using Deploy;
 using PkgRes;
 using UnityEngine;
 using UnityEngine.UI;
+using Button = UnityEngine.UI.Button;
 
 namespace brivetor
 {

@@ -2,11 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 using Deploy;
 using System.Linq;
-using BestHTTP;
-using GameModeFramwork;
 using Google.Protobuf.Collections;
 using System;
-using ApolloWrapper;
+using static brivetor.ApolloWrapper;
 
 namespace brivetor
 {
@@ -50,7 +48,7 @@ namespace brivetor
         /// </summary>
         private int cdkTimeOut = 2; //异常计时器放过时间
 
-        public PlayerDataStore() : base((int)DataStoreID.ID_PLAYER)
+        public PlayerDataStore() : base((int)DataStoreTags.PlayerDataStore)
         {
         }
 

@@ -1,11 +1,9 @@
 using UnityEngine;
 using System;
 using UnityEngine.UI;
-using garmefen.mobile.ui;
-using ClientDataModel;
-using ProtobufProto.Protocol;
+using Button = UnityEngine.UI.Button;
 using Deploy;
-using ApolloWrapper;
+using static brivetor.ApolloWrapper;
 
 namespace brivetor
 {

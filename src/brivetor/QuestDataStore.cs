@@ -10,7 +10,7 @@ namespace brivetor
         Dictionary<int, Quest> questEventInfoDic = new Dictionary<int, Quest>(); //QuestId->Quest
         Dictionary<int, List<QuestRewardInfo>> questRewardInfoDic = new Dictionary<int, List<QuestRewardInfo>>();
 
-        public QuestDataStore():base((uint)DataStoreId.QuestDataStore) 
+        public QuestDataStore():base((int)DataStoreTags.QuestDataStore) 
         {
         }
         

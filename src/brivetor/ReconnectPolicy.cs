@@ -7,7 +7,7 @@ namespace brivetor
     /// Retries the connection after the first frame, then every 4 s of unscaled time, up to 3
     /// retries. After that it gives up and hands control back to the connector.
     /// </summary>
-    public class ReconnectPolicy
+    public partial class ReconnectPolicy
     {
         private ConnectHandler connector = null;
         private float reconnectTime = 0.0f;

@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
 using Google.Protobuf.Collections;
+using Deploy;
 
 namespace brivetor
 {
     //红点数据
     public class RedPointDataStore : DataStore
     {
-        public RedPointDataStore():base((uint)DataStoreId.RedPoint) {}
+        public RedPointDataStore():base((int)DataStoreTags.RedPointDataStore) {}
         /// 需要显示红点的按钮
         readonly HashSet<int> redPointIds = new HashSet<int>();
 

@@ -14,7 +14,7 @@ namespace brivetor{
 	    private Texture2D captrueScreenTex;
         private Dictionary<ShareType, List<ClientShareConf>> shareConfigList = new Dictionary<ShareType, List<ClientShareConf>>();
 
-	    public ShareDataStore() : base((uint) DataStoreId.Share)
+	    public ShareDataStore() : base((int) DataStoreTags.ShareDataStore)
 	    {
 	    }
 
@@ -122,11 +122,11 @@ namespace brivetor{
 	        {
 	            // This only acts when the game-end window is open and no share window is already
 	            // shown. The share UI is opened after 1.5 seconds.
-	            if (!GUIManager.Instance.UISceneObject.PopupWindowExists<ShareUIController>((uint) Popup_Order.MULTIFUNC))
+	            if (!GUIManager.Instance.UISceneObject.PopupWindowExists<ShareUIController>((int)Popup_Order.MULTIFUNC))
 	            {
-	                if (GUIManager.Instance.UISceneObject.PopupWindowExists<GameEndUIController>((uint) Popup_Order.MULTIFUNC))
+	                if (GUIManager.Instance.UISceneObject.PopupWindowExists<GameEndUIController>((int)Popup_Order.MULTIFUNC))
 	                {
-	                    var controller = GUIManager.Instance.UISceneObject.GetWindowController<GameEndUIController>((uint) Popup_Order.MULTIFUNC);
+	                    var controller = GUIManager.Instance.UISceneObject.GetWindowController<GameEndUIController>((int)Popup_Order.MULTIFUNC);
 	                    if (controller != null)
 	                    {
 	                        Debug.LogError("SetCurGameEndShareType====ShowShareUI="+curGameEndShareType);
@@ -253,9 +253,9 @@ namespace brivetor{
 	        }
 	        ShareParas paras = new ShareParas(shareFrom, clientShareConf, extra);
 	        // Returns true even when a share window is already open and no new one is shown.
-	        if (!GUIManager.Instance.UISceneObject.PopupWindowExists<ShareUIController>((uint)Popup_Order.MULTIFUNC))
+	        if (!GUIManager.Instance.UISceneObject.PopupWindowExists<ShareUIController>((int)Popup_Order.MULTIFUNC))
 	        {
-	            GUIManager.Instance.UISceneObject.ShowPopupWindow<ShareUIController>((uint) Popup_Order.MULTIFUNC).SetParas(paras);
+	            GUIManager.Instance.UISceneObject.ShowPopupWindow<ShareUIController>((int)Popup_Order.MULTIFUNC).SetParas(paras);
 	        }
             else
             {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Apollo;
 using UnityEngine;
-using LBForUnity;
 
 namespace brivetor
 {

@@ -1,5 +1,4 @@
 using Apollo;
-using Msg.ClientMessage;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -170,7 +169,7 @@ namespace brivetor
             if(!isGuest && clientQuestDataStore != null)
             {
                 Deploy.Quest questInfo = clientQuestDataStore.GetQuestInfo((int)PkgRes.QuestCondiKey.EndingFinished);
-                if (questInfo.Status == Deploy.Quest.Status.Completed)
+                if (questInfo.Status == (int)QuestStatus.Complete)
                 {
                     isCurEndingFinished = true;
                 }
@@ -186,7 +185,7 @@ namespace brivetor
             {
                 shareTextureUrl = ShareTextureBaseUrl + shareConfig.PicName;
                 bool isLoaded = false;
-                if(NetworkLibrary.NetworkTextureManager.Instance.DownloadTexture(shareTextureUrl, DownloadShareTextureCallback, ref isLoaded, true, false))
+                if(NetworkTextureManager.Instance.DownloadTexture(shareTextureUrl, DownloadShareTextureCallback, ref isLoaded, true, false))
                 {
                     if(!isLoaded)
                     {
@@ -815,7 +814,7 @@ namespace brivetor
             }
             if(!string.IsNullOrEmpty(shareTextureUrl))
             {
-                NetworkLibrary.NetworkTextureManager.Instance.RemoveReference(shareTextureUrl);
+                NetworkTextureManager.Instance.RemoveReference(shareTextureUrl);
             }
 
             Resources.UnloadUnusedAssets();

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using PkgRes;
 using Deploy;
+using PayTssConf = Deploy.PayTssConf;
 
 namespace brivetor
 {
@@ -20,7 +21,7 @@ namespace brivetor
 
         public List<PayTssConf> payTssConfList = new List<PayTssConf>();
 
-        public ShopDataStore():base((uint) DataStoreId.Shop){}
+        public ShopDataStore():base((int) DataStoreTags.ShopDataStore){}
 
 
         /// <summary>

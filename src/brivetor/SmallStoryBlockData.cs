@@ -23,23 +23,23 @@ namespace brivetor
 		}
 
 		/// <summary>
-		/// Relies on the declaration order of AchorType: anchors SmallAchor1 through SmallAchor8
+		/// Relies on the declaration order of AchorType: anchors S_Left_Up through S_Down_Right
 		/// count as active lines.
 		/// </summary>
 		public static bool IsActiveLine(BlockLine line)
 		{
-			if (line.RightAchorType >= AchorType.SmallAchor1 && line.RightAchorType <= AchorType.SmallAchor8)
+			if (line.RightAchorType >= AchorType.S_Left_Up && line.RightAchorType <= AchorType.S_Down_Right)
 			{
 				return true;
 			}
 			return false;
 		}
         /// <summary>
-        /// Anchors SmallUnActiveAchor1 through SmallUnActiveAchor4 count as inactive lines.
+        /// Anchors S_Lock_Left through S_Lock_Down count as inactive lines.
         /// </summary>
         public static bool IsUnActiveLine(BlockLine line)
         {
-            if (line.RightAchorType >= AchorType.SmallUnActiveAchor1 && line.RightAchorType <= AchorType.SmallUnActiveAchor4)
+            if (line.RightAchorType >= AchorType.S_Lock_Left && line.RightAchorType <= AchorType.S_Lock_Down)
             {
                 return true;
             }

@@ -244,7 +244,7 @@ namespace brivetor
             mTagDic.Add((int)SoundTags.CompleteUI_BGM, "Sound/CompleteUI_BGM");
             mTagDic.Add((int)SoundTags.VictoryUI_BGM, "Sound/VictoryUI_BGM");
 
-            mTagDic.Add((int)SoundTags.UIBack, "Sound/UI_back");
+            mTagDic.Add((int)SoundTags.UI_back, "Sound/UI_back");
             mTagDic.Add((int)SoundTags.NormalButton_Press, "Sound/NormalButton_Press");
             mTagDic.Add((int)SoundTags.CloseButton_Press, "Sound/CloseButton_Press");
             mTagDic.Add((int)SoundTags.HintPopUp_Display, "Sound/HintPopUp_Display");
@@ -261,20 +261,20 @@ namespace brivetor
             mTagDic.Add((int)SoundTags.WeaponButton_Press, "Sound/WeaponButton_Press");
             
             // Different tags may point to one file, but no tag may be added twice.
-            mTagDic.Add((int)SoundTags.UI_QTE_LongPress1, "Sound/UI_QTE_LongPress");
+            mTagDic.Add((int)SoundTags.LongPressButton_Hold, "Sound/UI_QTE_LongPress");
 
             mTagDic.Add((int)SoundTags.UI_QTE_NormalPress, "Sound/UI_QTE_NormalPress");
             mTagDic.Add((int)SoundTags.UI_QTE_Slide, "Sound/UI_QTE_Slide");
 
-            mTagDic.Add((int)SoundTags.UI_QTE_LongPress, "Sound/UI_QTE_LongPress_Success");
-            mTagDic.Add((int)SoundTags.Login_Jingle, "Sound/LoginUI_Jingle");
-            mTagDic.Add((int)SoundTags.Unlock, "Sound/UI_Unlock");
+            mTagDic.Add((int)SoundTags.LongPressButton_Success, "Sound/UI_QTE_LongPress_Success");
+            mTagDic.Add((int)SoundTags.LoginUI_Jingle, "Sound/LoginUI_Jingle");
+            mTagDic.Add((int)SoundTags.UI_Unlock, "Sound/UI_Unlock");
 
             mTagDic.Add((int)SoundTags.UI_Egg_Get, "Sound/UI_Egg_Get");
             mTagDic.Add((int)SoundTags.UI_Flower_Get, "Sound/UI_Flower_Get");
-            mTagDic.Add((int)SoundTags.UI_Give, "Sound/UI_Give");
-            mTagDic.Add((int)SoundTags.UI_Receive, "Sound/UI_Receive");
-            mTagDic.Add((int)SoundTags.UI_Warn, "Sound/UI_Warn");
+            mTagDic.Add((int)SoundTags.RankGold_Give, "Sound/UI_Give");
+            mTagDic.Add((int)SoundTags.RankGold_Receive, "Sound/UI_Receive");
+            mTagDic.Add((int)SoundTags.RankGold_Warn, "Sound/UI_Warn");
         }
     }
 }

@@ -234,11 +234,11 @@ namespace brivetor
             blockInfo = info;
             if (blockState == BlockState.Lock)
             {
-                this.transform.localPosition = new Vector3(pos.x2, pos.y2);
+                this.transform.localPosition = new Vector3((float)pos.x2, (float)pos.y2);
             }
             else
             {
-                this.transform.localPosition = new Vector3(pos.x, pos.y);
+                this.transform.localPosition = new Vector3((float)pos.x, (float)pos.y);
             }
 
             if (info.contentLst.Count > 0)

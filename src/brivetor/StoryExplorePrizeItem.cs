@@ -1,4 +1,3 @@
-using Deploy;
 using LitJson;
 using UnityEngine;
 using UnityEngine.UI;

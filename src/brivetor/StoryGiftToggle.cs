@@ -1,6 +1,7 @@
 using Deploy;
 using UnityEngine;
 using UnityEngine.UI;
+using Button = UnityEngine.UI.Button;
 
 namespace brivetor
 {

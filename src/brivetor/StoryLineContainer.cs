@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEditor;
 
 ///-----------------------------------------
 /// 添加 block 和 line 的引用， 并提供一系列 block 和 line 相关的函数

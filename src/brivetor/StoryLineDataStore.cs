@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Framework;
 using Deploy;
 
 namespace brivetor
@@ -556,7 +555,7 @@ namespace brivetor
 
         public bool HasNewChapter;   //是否有新开放的章节
 
-        public StoryLineDataStore() : base((int)BusinessDataStoreId.StoryLineData)
+        public StoryLineDataStore() : base((int)DataStoreTags.StoryLineDataStore)
         {
             StoryBigNodePath = "Prefabs/UI/StoryLineEditor/StoryBigNode";
             StorySmallNodePath = "Prefabs/UI/StoryLineEditor/StorySmallNode";

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Newtonsoft.Json.Linq;
-using UnityEngine.EventSystems;
 
 namespace brivetor
 {
@@ -506,18 +505,18 @@ namespace brivetor
 		bool CheckAnchorType (BlockType blockType, AchorType achorType)
 		{
 			if (blockType == BlockType.BigBlock) {
-				if (AchorType.Left <= achorType && achorType <= AchorType.RightBottom) {
+				if (AchorType.B_Left_Up <= achorType && achorType <= AchorType.B_Down_Right) {
 					return true;
 				}
 			} else if (blockType == BlockType.LockBlock) {
-				if (AchorType.LockLeft <= achorType && achorType <= AchorType.LockBottom) {
+				if (AchorType.L_Left <= achorType && achorType <= AchorType.L_Down) {
 					return true;
 				}
 			} else if (blockType == BlockType.SmallBlock) {
-				if (AchorType.SmallLeft <= achorType && achorType <= AchorType.SmallBottom) {
+				if (AchorType.S_Left_Up <= achorType && achorType <= AchorType.S_Down_Right) {
 					return true;
 				}
-				if (AchorType.SmallArrowLeft <= achorType && achorType <= AchorType.SmallArrowBottom) {
+				if (AchorType.S_Lock_Left <= achorType && achorType <= AchorType.S_Lock_Down) {
 					return true;
 				}
 			}
@@ -529,8 +528,8 @@ namespace brivetor
 			if (lineEditor == null) { return; }
 			Transform nodeParent = lineEditor.transform.Find ("GameObject/NodeContainer");
 			Transform lineParent = lineEditor.transform.Find ("GameObject/LineContainer");
-			Utility.GetAddComponent<StoryLineEditorFreshNodes> (nodeParent).Fresh ();
-			Utility.GetAddComponent<StoryLineEditorFreshLines> (lineParent).Fresh ();
+			Utility.GetAddComponent<StoryLineEditorFreshNodes> (nodeParent.gameObject).Fresh ();
+			Utility.GetAddComponent<StoryLineEditorFreshLines> (lineParent.gameObject).Fresh ();
 
 			RefreshBlockEndUI ();
 			OnUpdateStateBtnClicked (null);
@@ -798,7 +797,7 @@ namespace brivetor
 		{
 			List<StoryBlockData> blocks = GetAllBlock ();
 			List<BlockLine> lineDatas = GetAllLine ();
-			StoryBlockData.NormLineNearPositionEx (lineDatas);
+			StoryBlockData.NormLineNearPositionEx (lineDatas, 10f);
 		}
 
 		void ShowTips (string msgStr)

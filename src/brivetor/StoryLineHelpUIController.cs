@@ -1,7 +1,3 @@
-using ILRuntime.Other;
-using qf_startup.view.ui;
-using Module.Log;
-using Protocol;
 
 namespace brivetor
 {

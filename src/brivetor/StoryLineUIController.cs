@@ -6,9 +6,8 @@ using CommonProto;
 using Deploy;
 using PkgRes;
 using UnityEngine;
-using UnityEngine.Profiling;
 using UnityEngine.UI;
-using Debug = UnityEngine.Debug;
+using Button = UnityEngine.UI.Button;
 using Text = UnityEngine.UI.Text;
 
 namespace brivetor
@@ -96,13 +95,13 @@ namespace brivetor
             UIUtil.RegisterButtonClick(m_View.GetUINodeBtn("m_HelpBtn"), OnHelpBtnClicked, SoundTags.NormalButton_Press);
             UIUtil.RegisterButtonClick(m_View.GetUINodeBtn("m_CoinImage"), OnClickCoin, SoundTags.NormalButton_Press);
 
-			RegisterEventHandler((uint)EEventType.OnBlockPath, BlockPathUpdateEvent);
+			RegisterEventHandler((uint)UIEventEnum.StoryLine_CurBlockPath, BlockPathUpdateEvent);
 			RegisterEventHandler((uint)EGameEvent.OnGetSettleReward, OnGetSettleReward);
             RegisterEventHandler((uint)EGameEvent.OnRecvSettleRewardRsp, OnRecvSettleRewardRes);
             RegisterEventHandler((uint)EGameEvent.OnUnlockChapterRsp, UnlockChapterEvent);
 			RegisterEventHandler((uint)EGameEvent.OnStartStoryLineGameRsp, StoryLineStartGameEvent);
-            RegisterEventHandler((uint)EEventType.OnPlayerBaseRefresh, OnPlayerBaseRefresh);
-			RegisterEventHandler((uint)EEventType.OnPlayerLeaveOneFriendNode, OnPlayerBaseRefresh);
+            RegisterEventHandler((uint)UIEventEnum.RankUI_PlayerBaseRefresh, OnPlayerBaseRefresh);
+			RegisterEventHandler((uint)UIEventEnum.RankUI_RequestRankCallBack, OnPlayerBaseRefresh);
         }
         private void OnClickCoin(GameObject go)
         {
@@ -121,13 +120,13 @@ namespace brivetor
             UIUtil.RemoveButtonListener(m_View.GetUINodeBtn("m_HelpBtn"));
             UIUtil.RemoveButtonListener(m_View.gameObject);
 
-			UnRegisterEventHandler((uint)EEventType.OnBlockPath, BlockPathUpdateEvent);
+			UnRegisterEventHandler((uint)UIEventEnum.StoryLine_CurBlockPath, BlockPathUpdateEvent);
 			UnRegisterEventHandler((uint)EGameEvent.OnGetSettleReward, OnGetSettleReward);
             UnRegisterEventHandler((uint)EGameEvent.OnRecvSettleRewardRsp, OnRecvSettleRewardRes);
             UnRegisterEventHandler((uint)EGameEvent.OnUnlockChapterRsp, UnlockChapterEvent);
 			UnRegisterEventHandler((uint)EGameEvent.OnStartStoryLineGameRsp, StoryLineStartGameEvent);
-            UnRegisterEventHandler((uint)EEventType.OnPlayerBaseRefresh, OnPlayerBaseRefresh);
-			UnRegisterEventHandler((uint)EEventType.OnPlayerLeaveOneFriendNode, OnPlayerBaseRefresh);
+            UnRegisterEventHandler((uint)UIEventEnum.RankUI_PlayerBaseRefresh, OnPlayerBaseRefresh);
+			UnRegisterEventHandler((uint)UIEventEnum.RankUI_RequestRankCallBack, OnPlayerBaseRefresh);
 			UnRegisterBlockBtn();
         }
         private void  OnScrollViewBeginDrag(GameObject obj)

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using LBForUnity;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using PkgUser;
 
 namespace brivetor
 {
@@ -53,7 +52,7 @@ namespace brivetor
         {
             // The event is sent before Close so listeners run while this controller is still
             // active.
-            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.TouristloginUIView_OKButton);
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.GuestComeinLogin);
             Close();
         }
 

@@ -64,7 +64,7 @@ public class UGUIEventListener : MonoBehaviour, IPointerClickHandler, IBeginDrag
                     // sound.
                     if (audioEvent != null && audioEvent.AudioType == EAudioType.SE)
                         SoundMgr.Instance.PlayEffect(audioEvent.AudioClip);
-                    else if (_onClickVoice != SoundTags.NONE)
+                    else if (_onClickVoice != SoundTags.None)
                         SoundMgr.Instance.PlayEffect(_onClickVoice);
                 }
 
@@ -76,7 +76,7 @@ public class UGUIEventListener : MonoBehaviour, IPointerClickHandler, IBeginDrag
             }
             else
             {
-                if (SoundMgr.Instance != null && _UnInteractableVoice != SoundTags.NONE)
+                if (SoundMgr.Instance != null && _UnInteractableVoice != SoundTags.None)
                     SoundMgr.Instance.PlayEffect(_UnInteractableVoice);
             }
         }
@@ -95,7 +95,7 @@ public class UGUIEventListener : MonoBehaviour, IPointerClickHandler, IBeginDrag
                 {
                     if (audioEvent != null && audioEvent.AudioType == EAudioType.SE)
                         SoundMgr.Instance.PlayEffect(audioEvent.AudioClip);
-                    else if (_onClickVoice != SoundTags.NONE)
+                    else if (_onClickVoice != SoundTags.None)
                         SoundMgr.Instance.PlayEffect(_onClickVoice);
                 }
 
@@ -110,7 +110,7 @@ public class UGUIEventListener : MonoBehaviour, IPointerClickHandler, IBeginDrag
             }
             else
             {
-                if (SoundMgr.Instance != null && _UnInteractableVoice != SoundTags.NONE)
+                if (SoundMgr.Instance != null && _UnInteractableVoice != SoundTags.None)
                     SoundMgr.Instance.PlayEffect(_UnInteractableVoice);
             }
         }
@@ -127,7 +127,7 @@ public class UGUIEventListener : MonoBehaviour, IPointerClickHandler, IBeginDrag
             onBeginDrag(gameObject);
             // The drag sound plays only when a drag handler is registered, and after that handler
             // has run.
-            if (SoundMgr.Instance != null && _onBeginDragVoice != SoundTags.NONE)
+            if (SoundMgr.Instance != null && _onBeginDragVoice != SoundTags.None)
                 SoundMgr.Instance.PlayEffect(_onBeginDragVoice);
         }
     }

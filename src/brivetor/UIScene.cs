@@ -302,7 +302,7 @@ namespace brivetor
             for (int i = UIWindowControllers.Count - 1; i >= 0; i--)
             {
                 UIWindowController controller = UIWindowControllers[i];
-                if (!controller.IsActive || controller.ReciveRemoteLayer == ReciveRemoteLayer.None)
+                if (!controller.IsActive || controller.ReciveRemoteLayer == ReciveRemoteCommandLayer.None)
                     continue;
                 if (curReciveController == null || controller.ReciveRemoteLayer > curReciveController.ReciveRemoteLayer)
                 {

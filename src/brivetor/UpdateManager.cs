@@ -4,7 +4,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
-using qgame;
 using Apollo;
 namespace brivetor
 {

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using IIPSMobile;
 using UnityEngine;
-using ApolloWrapper;
-using Protocol;
 
 namespace brivetor
 {

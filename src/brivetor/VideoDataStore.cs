@@ -2,7 +2,6 @@ namespace brivetor
 {
     using CommonProto;
     using Deploy;
-    using GameFramework;
     using System;
     using System.Collections.Generic;
     using System.Text;

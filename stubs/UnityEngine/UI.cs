@@ -1,0 +1,158 @@
+// Stands in for part of the Unity engine: UnityEngine.UI components as data holders with their events; nothing is drawn.
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+namespace UnityEngine.UI
+{
+    public abstract class Graphic : UIBehaviour
+    {
+        public Color color = Color.white;
+        Material m_material;
+        public Material material { get { return m_material ?? (m_material = new Material()); } set { m_material = value; } }
+        public RectTransform rectTransform { get { return transform as RectTransform; } }
+        public virtual void SetAllDirty() { }
+        public virtual void SetVerticesDirty() { }
+        protected virtual void OnPopulateMesh(VertexHelper vh) { }
+    }
+
+    public abstract class MaskableGraphic : Graphic { }
+
+    public class Text : MaskableGraphic
+    {
+        public string text = "";
+        public Font font;
+        public int fontSize = 14;
+        public TextAnchor alignment;
+        // One line of text, sized as TextGenerator measures it.
+        public float preferredWidth { get { return TextGenerator.Width(text, fontSize); } }
+        public float preferredHeight { get { return fontSize; } }
+        public float pixelsPerUnit { get { return 1f; } }
+        public TextGenerator cachedTextGeneratorForLayout { get { return new TextGenerator(); } }
+        public TextGenerationSettings GetGenerationSettings(Vector2 extents) { return new TextGenerationSettings { fontSize = fontSize }; }
+    }
+
+    public class Image : MaskableGraphic
+    {
+        public Sprite sprite;
+        public float fillAmount = 1f;
+    }
+
+    public class RawImage : MaskableGraphic
+    {
+        public Texture texture;
+        public Rect uvRect = new Rect(0, 0, 1, 1);
+    }
+
+    public struct SpriteState { public Sprite pressedSprite; }
+
+    public struct Navigation
+    {
+        public enum Mode { None, Horizontal, Vertical, Automatic, Explicit }
+        public Mode mode;
+        public Selectable selectOnUp, selectOnDown, selectOnLeft, selectOnRight;
+    }
+
+    public class Selectable : UIBehaviour
+    {
+        public enum Transition { None, ColorTint, SpriteSwap, Animation }
+        public Transition transition = Transition.ColorTint;
+        public Navigation navigation;
+        public SpriteState spriteState;
+        public bool interactable = true;
+    }
+
+    public class Button : Selectable, IPointerClickHandler
+    {
+        public class ButtonClickedEvent : UnityEvent { }
+        public ButtonClickedEvent onClick = new ButtonClickedEvent();
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (IsActive() && interactable) onClick.Invoke();
+        }
+    }
+
+    public class Toggle : Selectable, IPointerClickHandler
+    {
+        public class ToggleEvent : UnityEvent<bool> { }
+        public ToggleEvent onValueChanged = new ToggleEvent();
+        bool m_isOn;
+        public bool isOn { get { return m_isOn; } set { if (m_isOn == value) return; m_isOn = value; onValueChanged.Invoke(value); } }
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (IsActive() && interactable) isOn = !isOn;
+        }
+    }
+
+    public class Slider : Selectable
+    {
+        public class SliderEvent : UnityEvent<float> { }
+        public SliderEvent onValueChanged = new SliderEvent();
+        public float minValue = 0f, maxValue = 1f;
+        float m_value;
+        public float value
+        {
+            get { return m_value; }
+            set { float v = Mathf.Clamp(value, minValue, maxValue); if (v == m_value) return; m_value = v; onValueChanged.Invoke(v); }
+        }
+    }
+
+    public class InputField : Selectable
+    {
+        public string text = "";
+    }
+
+    public class Scrollbar : Selectable { }
+
+    public class ScrollRect : UIBehaviour
+    {
+        public RectTransform content;
+        public bool horizontal = true, vertical = true;
+        public Scrollbar horizontalScrollbar, verticalScrollbar;
+    }
+
+    public abstract class LayoutGroup : UIBehaviour { }
+    public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup { public float spacing; }
+    public class HorizontalLayoutGroup : HorizontalOrVerticalLayoutGroup
+    {
+        // Active children side by side: a Text child by its preferred width, others by their set width.
+        public float preferredWidth
+        {
+            get
+            {
+                float w = 0; int n = 0;
+                foreach (Transform c in transform)
+                {
+                    if (!c.gameObject.activeSelf) continue;
+                    Text t = c.GetComponent<Text>();
+                    RectTransform r = c as RectTransform;
+                    w += t != null ? t.preferredWidth : r != null ? r.sizeDelta.x : 0f;
+                    n++;
+                }
+                return n > 0 ? w + spacing * (n - 1) : 0f;
+            }
+        }
+    }
+
+    public class CanvasScaler : UIBehaviour
+    {
+        public Vector2 referenceResolution = new Vector2(800, 600);
+        public float matchWidthOrHeight;
+    }
+
+    public class GraphicRaycaster : UIBehaviour { }
+
+    public class VertexHelper
+    {
+        readonly System.Collections.Generic.List<UIVertex> verts = new System.Collections.Generic.List<UIVertex>();
+        public int currentVertCount { get { return verts.Count; } }
+        public void Clear() { verts.Clear(); }
+        public void PopulateUIVertex(ref UIVertex vertex, int i) { vertex = verts[i]; }
+        public void SetUIVertex(UIVertex vertex, int i) { verts[i] = vertex; }
+        public void AddVert(Vector3 position, Color32 color, Vector2 uv0) { verts.Add(new UIVertex { position = position, color = color }); }
+        public void AddTriangle(int idx0, int idx1, int idx2) { }
+    }
+
+    public abstract class BaseMeshEffect : UIBehaviour
+    {
+        public abstract void ModifyMesh(VertexHelper vh);
+    }
+}
