@@ -96,7 +96,8 @@ public static class Game
 
     /// <summary>
     /// A touch on the named active node of the views: the node takes the focus and the OK key goes down and up,
-    /// which is how the game's buttons act (UGUIEventListener.OnOkPressed through the controllers' RemoteCommand).
+    /// which is how the game's buttons act (UGUIEventListener.OnOkPressed through the controllers' RemoteCommand);
+    /// then a second of frames passes.
     /// </summary>
     public static bool Tap(string name)
     {
@@ -107,8 +108,7 @@ public static class Game
         }
         EventSystem.current.SetSelectedGameObject(node);
         Input.PressKey(KeyCode.KeypadEnter);
-        EngineHost.Frame();
-        EngineHost.Frame();
+        EngineHost.Run(1f);
         return true;
     }
 
@@ -172,7 +172,6 @@ public static class Program
             {
                 case "tap":
                     Console.WriteLine(Game.Tap(arg) ? "tapped " + arg : "no active node " + arg);
-                    Game.Wait(1f);
                     break;
                 case "wait":
                     Game.Wait(float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture));

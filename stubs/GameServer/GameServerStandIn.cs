@@ -26,10 +26,10 @@ namespace GameServer
             replies[cmd] = new Msg { Head = new MsgHead { Ret = ret }, Body = body };
         }
 
-        // Queue a notification: PkgSN 0, Cmd 9999, the given ids in NtfCmdList.
-        public static void Push(MsgBody body, params Msg.Types.Cmd_Ntf[] ntfs)
+        // Queue a notification: PkgSN 0, Cmd 9999, Ret (e.g. a kick-off reason), the given ids in NtfCmdList.
+        public static void Push(int ret, MsgBody body, params Msg.Types.Cmd_Ntf[] ntfs)
         {
-            Msg msg = new Msg { Head = new MsgHead(), Body = body };
+            Msg msg = new Msg { Head = new MsgHead { Ret = ret }, Body = body };
             msg.Head.NtfCmdList.Add(ntfs);
             Send(msg, 0, PushCmd);
         }

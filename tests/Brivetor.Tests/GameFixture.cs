@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using brivetor;
 using UnityEngine;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 
 /// <summary>
 /// One game per test process, as on a device: the start's own boot (example's Game) runs once, to the login
-/// screen; logging in moves it on to the main screen. Tests that need a later point ask for it.
+/// screen. The game tests then go on from where the one before left it, in the order of their names.
 /// </summary>
 public class GameFixture
 {
@@ -14,7 +18,6 @@ public class GameFixture
     public bool LoginShownAtBoot;
     public string ScreenAtBoot;
     public int BootErrors;
-    bool loggedIn;
 
     public GameFixture()
     {
@@ -41,24 +44,18 @@ public class GameFixture
         }
         return probe();
     }
-
-    /// <summary>The player's route on the login screen: tick the agreement where asked, then the login button.</summary>
-    public MainUIController LogIn()
-    {
-        if (!loggedIn)
-        {
-            loggedIn = true;
-            if (Game.Find("m_gougou") == null)
-            {
-                Game.Tap("m_gouBtn");
-            }
-            Game.Tap("m_ButtonWeibo");
-        }
-        return WaitFor(() => Scene?.GetWindowController<MainUIController>(), 30f);
-    }
 }
 
 [CollectionDefinition("game")]
 public class GameCollection : ICollectionFixture<GameFixture>
 {
+}
+
+/// <summary>Runs a class's tests in the order of their names.</summary>
+public class ByNameOrderer : ITestCaseOrderer
+{
+    public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+    {
+        return testCases.OrderBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal);
+    }
 }
