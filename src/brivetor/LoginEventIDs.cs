@@ -37,8 +37,8 @@ namespace brivetor
         OnGiveUpReconnect = (int)UIEventEnum.Net_GiveUpReconnect,
         OnMsgDiscard = (int)UIEventEnum.MsgDiscardByTimeOut,
         ExitStoryLine = (int)UIEventEnum.OnStoryLineBack,
-        StartStoryLineBlock = 2300,
-        BackToScenarioHadPop,
+        StartStoryLineBlock = (int)UIEventEnum.StoryLine_StartGame,
+        BackToScenarioHadPop = 2300,
     }
 
     /// <summary>
@@ -48,8 +48,8 @@ namespace brivetor
     {
         PayOverSuccess = (int)UIEventEnum.PayDirectBuySuccess,
         EventLoginClientLibInited = 2400,
-        UpdateUserInfo,
-        EventUserClickOnStoryBlacklItemPreview,
+        UpdateUserInfo = (int)UIEventEnum.NewUserRegister,
+        EventUserClickOnStoryBlacklItemPreview = (int)UIEventEnum.StoryLine_StartGame,
     }
 
     public enum EUIEventTypeID

@@ -33,9 +33,6 @@ namespace brivetor
             RegisterEventHandler((uint)EGameUIEvent.RETURNTOMAINVIEW, OnReturnToMainView);
             RegisterEventHandler((uint)EUIEventID.BackToScenarioHadPop, OnReturnToMainView);
             RegisterEventHandler((uint)EGameUIEvent.GETSTORYLINETOTALREWARD_END, OnEndReward);
-            RegisterEventHandler((uint)EUIEventID.StartStoryLineBlock, OnStartFromStoryLine);
-            RegisterEventHandler((uint)EUIEvent.EventUserClickOnStoryBlacklItemPreview, OnStartFromStoryLine);
-            RegisterEventHandler((uint)EUIEvent.UpdateUserInfo, OnUpdateUserInfo);
 
             m_MainUIViewController = CreateWindowController<MainUIController>();
         }
@@ -135,7 +132,7 @@ namespace brivetor
         {
             if (m_GameUIViewController != null && m_GameUIViewController.IsActive)
             {
-                Forward(msg, (uint)EventID.SM_STOP_VIDEO_BACK, GameUIController.GoBackPath.ToMain);
+                EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EventID.SM_STOP_VIDEO_BACK, GameUIController.GoBackPath.ToMain);
             }
             else
             {
@@ -146,28 +143,7 @@ namespace brivetor
         //章节结算奖励已返回，结束播放并显示结算界面
         void OnEndReward(BaseEventMsg msg)
         {
-            Forward(msg, (uint)EventID.SM_SHOW_CHAPTER_END_UI);
-        }
-
-        //从故事线的剧情块开始播放，关闭故事线和章节界面
-        void OnStartFromStoryLine(BaseEventMsg msg)
-        {
-            Forward(msg, (uint)EGameEvent.OnStartStoryLineGameRsp, msg.Params);
-        }
-
-        //新注册账号后刷新主界面的账号按钮
-        void OnUpdateUserInfo(BaseEventMsg msg)
-        {
-            Forward(msg, (uint)UIEventEnum.NewUserRegister);
-        }
-
-        // Same id means the screens already get the event directly.
-        void Forward(BaseEventMsg msg, uint commandId, params object[] inParams)
-        {
-            if (msg.CommandID != commandId)
-            {
-                EventManger.Instance.SendEvent(EEventType.UIEvent, commandId, inParams);
-            }
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EventID.SM_SHOW_CHAPTER_END_UI);
         }
     }
 }

@@ -20,9 +20,7 @@ namespace brivetor
         private List<ResNode> m_useResPool = new List<ResNode>();
 
         private string existFile = string.Empty;
-#if UNITY_EDITOR
         public WriteAssetBundleFile writeAssetBundleFile = new WriteAssetBundleFile();
-#endif
 
         private List<AssetLoadInstance> m_instancesLoading = new List<AssetLoadInstance>();
         private List<AssetLoadInstance> m_instancesPending = new List<AssetLoadInstance>();
@@ -341,9 +339,7 @@ namespace brivetor
 
             AbandonResPool();
             this._BuildResPool();
-#if UNITY_EDITOR
             this.writeAssetBundleFile.DumpResPool(null);
-#endif
         }
 
         public static string ResMapName = "BundleConfig.asset";

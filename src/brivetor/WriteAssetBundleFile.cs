@@ -1,6 +1,4 @@
-#if UNITY_EDITOR
 using UnityEngine;
-using UnityEditor;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
@@ -8,7 +6,6 @@ using System.IO;
 
 using System;
 using System.Diagnostics;
-using Debug = UnityEngine.Debug;
 
 namespace brivetor
 {
@@ -387,4 +384,3 @@ namespace brivetor
         }
     }
 }
-#endif
