@@ -1,4 +1,4 @@
-// Stands in for the game server: answers each request with the same Cmd and PkgSN and the reply a test or the replies folder supplies.
+// Stands in for the game server: answers each request with the same Cmd and PkgSN and the reply the replies folder supplies; a test may push notifications.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,14 +17,7 @@ namespace GameServer
         // Every request received, in order.
         public static readonly List<Msg> Received = new List<Msg>();
 
-        private static readonly Dictionary<int, Msg> replies = new Dictionary<int, Msg>();
         private static readonly Queue<byte[]> outbox = new Queue<byte[]>();
-
-        // Answer every later request of this Cmd with this body (and Ret).
-        public static void SetReply(int cmd, MsgBody body, int ret = 0)
-        {
-            replies[cmd] = new Msg { Head = new MsgHead { Ret = ret }, Body = body };
-        }
 
         // Queue a notification: PkgSN 0, Cmd 9999, Ret (e.g. a kick-off reason), the given ids in NtfCmdList.
         public static void Push(int ret, MsgBody body, params Msg.Types.Cmd_Ntf[] ntfs)
@@ -34,31 +27,12 @@ namespace GameServer
             Send(msg, 0, PushCmd);
         }
 
-        public static void Reset()
-        {
-            Received.Clear();
-            replies.Clear();
-            outbox.Clear();
-        }
-
         internal static void Receive(byte[] data, int len)
         {
             Msg request = Msg.Parser.ParseFrom(data, 0, len);
             Received.Add(request);
             int cmd = request.Head.Cmd;
-            Msg reply;
-            if (replies.TryGetValue(cmd, out reply))
-            {
-                reply = reply.Clone();
-            }
-            else
-            {
-                reply = new Msg { Head = new MsgHead(), Body = Load<MsgBody>(cmd + ".json") };
-            }
-            if (reply.Body == null)
-            {
-                reply.Body = new MsgBody();
-            }
+            Msg reply = new Msg { Head = new MsgHead(), Body = Load<MsgBody>(cmd + ".json") ?? new MsgBody() };
             if (request.Body != null)
             {
                 AddReplyField(request.Body, reply.Body);

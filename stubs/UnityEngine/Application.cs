@@ -64,7 +64,6 @@ namespace UnityEngine
             time += deltaTime;
             realtimeSinceStartup += dt;
         }
-        internal static void Clear() { time = deltaTime = unscaledDeltaTime = realtimeSinceStartup = 0; frameCount = 0; timeScale = 1; }
     }
 
     public struct Resolution { public int width, height; }
@@ -112,7 +111,6 @@ namespace UnityEngine
         public static void PressKey(KeyCode key) { pending.Add(key); }
         static HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
         internal static void NextFrame() { up = down; down = new HashSet<KeyCode>(pending); pending.Clear(); }
-        internal static void Clear() { pending.Clear(); down.Clear(); up.Clear(); }
         public static bool GetKey(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
@@ -144,7 +142,6 @@ namespace UnityEngine
                 return s_prefs;
             }
         }
-        internal static void Clear() { s_prefs = null; }
         static T Get<T>(string key, T def) { return Prefs.TryGetValue(key, out object v) && v is T t ? t : def; }
         static void Set(string key, object v)
         {

@@ -82,16 +82,6 @@ namespace UnityEngine
             try { a(); } catch (Exception e) { Debug.LogException(e); }
         }
 
-        public static void Reset()
-        {
-            foreach (GameObject g in roots.ToArray()) DestroyNow(g);
-            roots.Clear(); live.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); scenes.Clear();
-            lock (posted) posted.Clear();
-            lock (Errors) Errors.Clear();
-            pendingScene = null;
-            Input.Clear(); Time.Clear(); Resources.cache.Clear(); PlayerPrefs.Clear();
-        }
-
         internal static void DestroyNow(Object o)
         {
             if (!o) return;
