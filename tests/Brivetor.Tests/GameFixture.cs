@@ -10,7 +10,8 @@ using Xunit.Sdk;
 
 /// <summary>
 /// One game per test process, as on a device: the start's own boot (example's Game) runs once, to the login
-/// screen. The game tests then go on from where the one before left it, in the order of their names.
+/// screen. The game tests (JobTests, one partial file a part, named J, the job's two-digit number, _...) then go on from where the
+/// one before left it, in the order of their names; a test that needs the main screen starts with AtMain().
 /// </summary>
 public class GameFixture
 {
@@ -30,6 +31,16 @@ public class GameFixture
     }
 
     public static UIScene Scene => GUIManager.Instance?.UISceneObject;
+
+    /// <summary>The main screen, logging in first where the game stands at the login screen.</summary>
+    public static MainUIController AtMain()
+    {
+        if (Scene?.GetWindowController<LoginUIController>() != null)
+        {
+            Game.Tap("m_ButtonWeibo");
+        }
+        return WaitFor(() => Scene?.GetWindowController<MainUIController>() is MainUIController m && m.IsActive ? m : null, 30f);
+    }
 
     public static T WaitFor<T>(Func<T> probe, float seconds) where T : class
     {

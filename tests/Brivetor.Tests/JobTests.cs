@@ -6,7 +6,7 @@ using Xunit;
 
 [Collection("game")]
 [TestCaseOrderer("ByNameOrderer", "Brivetor.Tests")]
-public class JobTests
+public partial class JobTests
 {
     readonly GameFixture game;
 
@@ -18,7 +18,7 @@ public class JobTests
     static LoginHandler Login => ApolloWrapper.Login;
 
     [Fact]
-    public void J1_BootShowsTheLoginScreen()
+    public void J01_BootShowsTheLoginScreen()
     {
         Assert.NotNull(game.LoginAtBoot);
         Assert.True(game.LoginShownAtBoot);
@@ -27,7 +27,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J3_LoginWaitsForTheAgreementAndTheLockout()
+    public void J03_LoginWaitsForTheAgreementAndTheLockout()
     {
         // Three failures and the next try 100 s away: the button only tells how long to wait.
         PlayerPrefs.SetInt("We6LoginFailCount", 3);
@@ -48,7 +48,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J3a_TheLoginButtonLeadsToTheMainScreen()
+    public void J03a_TheLoginButtonLeadsToTheMainScreen()
     {
         Game.Tap("m_ButtonWeibo");
         MainUIController main = GameFixture.WaitFor(() => GameFixture.Scene?.GetWindowController<MainUIController>(), 30f);
@@ -65,7 +65,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J4_HeartbeatsKeepTheLinkAndAKickReturnsToLogin()
+    public void J04_HeartbeatsKeepTheLinkAndAKickReturnsToLogin()
     {
         GameServerStandIn.Received.Clear();
         Game.Wait(25f);
