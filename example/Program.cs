@@ -1,5 +1,5 @@
 // The start: does the engine's part. It builds each scene's objects in code (scenes are not written), runs the
-// frame loop, and reads the player's touches as typed lines: tap <node name>, wait <seconds>, screen, quit.
+// frame loop, and reads the player's input as typed lines (see Program.Help).
 using System;
 using System.Text;
 using UnityEngine;
@@ -20,7 +20,11 @@ public static class Game
         EngineHost.RegisterScene("Logo", () => new GameObject("Logo").AddComponent<LogoScene>());
         EngineHost.RegisterScene("MainEntry", () => BuildBoot(true));
         EngineHost.RegisterScene("Login", () => new GameObject("LoginScene").AddComponent<LoginScene>());
-        EngineHost.RegisterScene("Main", () => new GameObject("MainScene").AddComponent<MainScene>());
+        EngineHost.RegisterScene("Main", () =>
+        {
+            new GameObject("MainScene").AddComponent<MainScene>();
+            BuildVideo();
+        });
         EngineHost.RegisterScene("StoryLineEditor", () =>
         {
             BuildBoot(false);
@@ -41,7 +45,9 @@ public static class Game
         uiRoot.AddComponent<Canvas>();
         uiRoot.AddComponent<GraphicRaycaster>();
         Child(boot, "MainCamera").AddComponent<Camera>();
-        Child(boot, "EventSystem").AddComponent<EventSystem>();
+        GameObject eventSystem = Child(boot, "EventSystem");
+        eventSystem.AddComponent<EventSystem>();
+        eventSystem.AddComponent<StandaloneInputModule>();
         GameObject sound = Child(boot, "SoundMgr");
         SoundMgr soundMgr = sound.AddComponent<SoundMgr>();
         soundMgr.musicGo = sound;
@@ -51,6 +57,17 @@ public static class Game
         {
             boot.AddComponent<BootScene>();
         }
+    }
+
+    // The full-screen video: its camera, the surface the player draws on, the player and the player's message receiver.
+    static void BuildVideo()
+    {
+        GameObject video = new GameObject("VideoFullScreen");
+        video.AddComponent<Camera>();
+        video.AddComponent<MeshRenderer>();
+        FFMpegPlayerCtrlCS player = video.AddComponent<FFMpegPlayerCtrlCS>();
+        video.AddComponent<MedaiPlayerCtrl>().scrMedia = player;
+        video.AddComponent<ReceiveMsg>();
     }
 
     static GameObject Child(GameObject parent, string name)
@@ -66,19 +83,30 @@ public static class Game
         return root != null ? root.transform : null;
     }
 
-    static GameObject FindActive(Transform t, string name)
+    // The node named by the last part of path whose parents bear the parts before it; with active, only a shown one.
+    static GameObject FindNode(Transform t, string[] path, bool active)
     {
-        if (!t.gameObject.activeInHierarchy)
+        if (active && !t.gameObject.activeInHierarchy)
         {
             return null;
         }
-        if (t.name == name)
+        if (t.name == path[path.Length - 1])
         {
-            return t.gameObject;
+            Transform p = t;
+            int i = path.Length - 1;
+            while (i > 0 && p.parent != null && p.parent.name == path[i - 1])
+            {
+                p = p.parent;
+                i--;
+            }
+            if (i == 0)
+            {
+                return t.gameObject;
+            }
         }
         for (int i = t.childCount - 1; i >= 0; i--)
         {
-            GameObject found = FindActive(t.GetChild(i), name);
+            GameObject found = FindNode(t.GetChild(i), path, active);
             if (found != null)
             {
                 return found;
@@ -87,11 +115,11 @@ public static class Game
         return null;
     }
 
-    /// <summary>The named node, if it is shown in one of the active views.</summary>
+    /// <summary>The named node (a name, or a path of names), if it is shown in one of the active views.</summary>
     public static GameObject Find(string name)
     {
         Transform root = UIRoot();
-        return root != null ? FindActive(root, name) : null;
+        return root != null ? FindNode(root, name.Split('/'), true) : null;
     }
 
     /// <summary>
@@ -107,7 +135,59 @@ public static class Game
             return false;
         }
         EventSystem.current.SetSelectedGameObject(node);
-        Input.PressKey(KeyCode.KeypadEnter);
+        Key(KeyCode.KeypadEnter);
+        return true;
+    }
+
+    /// <summary>A pointer click on the named active node, then a second of frames.</summary>
+    public static bool Click(string name)
+    {
+        GameObject node = Find(name);
+        if (node == null)
+        {
+            return false;
+        }
+        StandaloneInputModule.Click(node);
+        EngineHost.Run(1f);
+        return true;
+    }
+
+    /// <summary>One press of a key (the remote's: arrows, KeypadEnter = OK, Escape = Back, Menu), then a second of frames.</summary>
+    public static void Key(KeyCode key)
+    {
+        Input.PressKey(key);
+        EngineHost.Run(1f);
+    }
+
+    /// <summary>A key held down for the given seconds, then a second of frames after its release.</summary>
+    public static void Hold(KeyCode key, float seconds)
+    {
+        Input.HoldKey(key, seconds);
+        EngineHost.Run(seconds + 1f);
+    }
+
+    /// <summary>Types text into the named active input field.</summary>
+    public static bool Type(string name, string text)
+    {
+        InputField field = Find(name)?.GetComponent<InputField>();
+        if (field == null)
+        {
+            return false;
+        }
+        field.text = text;
+        return true;
+    }
+
+    /// <summary>Shows a node the views keep hidden, as a tester does from the engine's editor.</summary>
+    public static bool Show(string name)
+    {
+        Transform root = UIRoot();
+        GameObject node = root != null ? FindNode(root, name.Split('/'), false) : null;
+        if (node == null)
+        {
+            return false;
+        }
+        node.SetActive(true);
         EngineHost.Run(1f);
         return true;
     }
@@ -144,9 +224,14 @@ public static class Game
                 continue;
             }
             Text text = c.GetComponent<Text>();
+            InputField input = c.GetComponent<InputField>();
             if (c.GetComponent<Button>() != null)
             {
-                sb.Append("  button ").Append(c.name).Append("\n");
+                sb.Append("  button ").Append(c.name).Append(c.gameObject == EventSystem.current.currentSelectedGameObject ? " (selected)\n" : "\n");
+            }
+            else if (input != null)
+            {
+                sb.Append("  input ").Append(c.name).Append(": ").Append(input.text).Append("\n");
             }
             else if (text != null && !string.IsNullOrEmpty(text.text))
             {
@@ -159,34 +244,67 @@ public static class Game
 
 public static class Program
 {
+    const string Help = "commands: tap <node>, click <node>, key <KeyCode>, hold <KeyCode> <seconds>, type <node> <text>, show <node>, wait <seconds>, screen, quit";
+
     public static void Main(string[] args)
     {
         Game.Start(args.Length > 0 ? args[0] : "Logo");
         Game.Wait(5f);
         string line;
-        while ((line = Console.ReadLine()) != null)
+        while (!EngineHost.QuitRequested && (line = Console.ReadLine()) != null)
         {
             string[] parts = line.Trim().Split(' ', 2);
             string arg = parts.Length > 1 ? parts[1].Trim() : "";
-            switch (parts[0])
+            string[] args2 = arg.Split(' ', 2);
+            try
             {
-                case "tap":
-                    Console.WriteLine(Game.Tap(arg) ? "tapped " + arg : "no active node " + arg);
-                    break;
-                case "wait":
-                    Game.Wait(float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture));
-                    break;
-                case "screen":
-                    Console.Write(Game.Screen());
-                    break;
-                case "quit":
-                    return;
-                case "":
-                    break;
-                default:
-                    Console.WriteLine("commands: tap <node name>, wait <seconds>, screen, quit");
-                    break;
+                Run(parts[0], arg, args2);
             }
+            catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)
+            {
+                Console.WriteLine(Help);
+            }
+            if (parts[0] == "quit")
+            {
+                return;
+            }
+        }
+    }
+
+    static void Run(string command, string arg, string[] args2)
+    {
+        switch (command)
+        {
+            case "tap":
+                Console.WriteLine(Game.Tap(arg) ? "tapped " + arg : "no active node " + arg);
+                break;
+            case "click":
+                Console.WriteLine(Game.Click(arg) ? "clicked " + arg : "no active node " + arg);
+                break;
+            case "key":
+                Game.Key(Enum.Parse<KeyCode>(arg, true));
+                break;
+            case "hold":
+                Game.Hold(Enum.Parse<KeyCode>(args2[0], true), float.Parse(args2[1], System.Globalization.CultureInfo.InvariantCulture));
+                break;
+            case "type":
+                Console.WriteLine(Game.Type(args2[0], args2.Length > 1 ? args2[1] : "") ? "typed into " + args2[0] : "no active input field " + args2[0]);
+                break;
+            case "show":
+                Console.WriteLine(Game.Show(arg) ? "shown " + arg : "no node " + arg);
+                break;
+            case "wait":
+                Game.Wait(float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture));
+                break;
+            case "screen":
+                Console.Write(Game.Screen());
+                break;
+            case "quit":
+            case "":
+                break;
+            default:
+                Console.WriteLine(Help);
+                break;
         }
     }
 }

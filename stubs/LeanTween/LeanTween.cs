@@ -46,17 +46,12 @@ public static class LeanTween
             if (d.hasTarget && d.target == null) { tweens.Remove(d); continue; }
             float step = dt;
             if (d.delay > 0f) { d.delay -= step; if (d.delay > 0f) continue; step = -d.delay; d.delay = 0f; }
-            try
-            {
-                if (!d.started) { d.started = true; d.apply = d.begin != null ? d.begin() : null; }
-                d.passed += step;
-                bool done = d.passed >= d.time;
-                if (d.apply != null) d.apply(done ? 1f : d.passed / d.time);
-                if (!done) continue;
-                tweens.Remove(d);
-                if (d.onComplete != null) d.onComplete();
-            }
-            catch (Exception e) { tweens.Remove(d); Debug.LogException(e); }
+            if (!d.started) { d.started = true; d.apply = d.begin != null ? d.begin() : null; }
+            d.passed += step;
+            bool done = d.passed >= d.time;
+            if (done) tweens.Remove(d);
+            if (d.apply != null) d.apply(done ? 1f : d.passed / d.time);
+            if (done && d.onComplete != null) d.onComplete();
         }
     }
 

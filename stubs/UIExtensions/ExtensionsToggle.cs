@@ -5,7 +5,7 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI.Extensions
 {
-    public class ExtensionsToggle : Selectable, IPointerClickHandler
+    public class ExtensionsToggle : Selectable, IPointerClickHandler, ISubmitHandler
     {
         public ExtensionsToggleGroup Group;
         bool isOn;
@@ -28,6 +28,11 @@ namespace UnityEngine.UI.Extensions
         public void OnPointerClick(PointerEventData eventData)
         {
             if (IsActive() && interactable) IsOn = FindGroup() != null || !IsOn;
+        }
+
+        public void OnSubmit(BaseEventData eventData)
+        {
+            OnPointerClick(null);
         }
 
         ExtensionsToggleGroup FindGroup()

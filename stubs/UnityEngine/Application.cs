@@ -45,6 +45,7 @@ namespace UnityEngine
         {
             Debug.Log("Application.Quit");
             EngineHost.SendToAll("OnApplicationQuit");
+            EngineHost.QuitRequested = true;
         }
     }
 
@@ -103,15 +104,25 @@ namespace UnityEngine
         public static string graphicsDeviceVersion { get { return "Null Device"; } }
     }
 
-    // No device input: keys go down only when the host presses them.
+    // No device input: keys go down only when the host presses or holds them.
     public static class Input
     {
-        static readonly HashSet<KeyCode> pending = new HashSet<KeyCode>();
-        /// <summary>For the host: the key is down during the next frame (GetKeyDown/GetKey) and up in the one after (GetKeyUp).</summary>
-        public static void PressKey(KeyCode key) { pending.Add(key); }
+        static readonly Dictionary<KeyCode, float> pending = new Dictionary<KeyCode, float>(), held = new Dictionary<KeyCode, float>();
         static HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
-        internal static void NextFrame() { up = down; down = new HashSet<KeyCode>(pending); pending.Clear(); }
-        public static bool GetKey(KeyCode key) { return down.Contains(key); }
+        /// <summary>For the host: the key goes down during the next frame (GetKeyDown) and up in the one after (GetKeyUp).</summary>
+        public static void PressKey(KeyCode key) { HoldKey(key, 0f); }
+        /// <summary>For the host: the key goes down during the next frame and is held (GetKey) for that many seconds.</summary>
+        public static void HoldKey(KeyCode key, float seconds) { pending[key] = seconds; }
+        internal static void NextFrame()
+        {
+            up = new HashSet<KeyCode>();
+            foreach (var kv in held) if (Time.time >= kv.Value) up.Add(kv.Key);
+            foreach (KeyCode k in up) held.Remove(k);
+            down = new HashSet<KeyCode>(pending.Keys);
+            foreach (var kv in pending) held[kv.Key] = Time.time + kv.Value;
+            pending.Clear();
+        }
+        public static bool GetKey(KeyCode key) { return held.ContainsKey(key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
         public static bool anyKeyDown { get { return down.Count > 0; } }

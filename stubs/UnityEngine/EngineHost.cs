@@ -16,6 +16,8 @@ namespace UnityEngine
         static readonly List<Action> posted = new List<Action>();
         internal static string pendingScene;
 
+        /// <summary>Set by Application.Quit: no more frames run.</summary>
+        public static bool QuitRequested { get; internal set; }
         public static readonly List<string> Errors = new List<string>();
         public static int ErrorCount { get { lock (Errors) return Errors.Count; } }
         internal const float FrameTime = 1f / 30f;
@@ -30,7 +32,7 @@ namespace UnityEngine
         public static void Run(float seconds)
         {
             int n = Math.Max(1, (int)Math.Ceiling(seconds / FrameTime - 1e-4));
-            for (int i = 0; i < n; i++) Frame();
+            for (int i = 0; i < n && !QuitRequested; i++) Frame();
         }
 
         public static void Frame()

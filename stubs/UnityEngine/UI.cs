@@ -1,4 +1,5 @@
 // Stands in for part of the Unity engine: UnityEngine.UI components as data holders with their events; nothing is drawn.
+using System.Collections.Generic;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 namespace UnityEngine.UI
@@ -51,16 +52,85 @@ namespace UnityEngine.UI
         public Selectable selectOnUp, selectOnDown, selectOnLeft, selectOnRight;
     }
 
-    public class Selectable : UIBehaviour
+    public class Selectable : UIBehaviour, IMoveHandler, IPointerDownHandler
     {
         public enum Transition { None, ColorTint, SpriteSwap, Animation }
         public Transition transition = Transition.ColorTint;
-        public Navigation navigation;
+        public Navigation navigation = new Navigation { mode = Navigation.Mode.Automatic };
         public SpriteState spriteState;
         public bool interactable = true;
+
+        public virtual bool IsInteractable() { return interactable; }
+        public virtual void Select() { if (EventSystem.current != null) EventSystem.current.SetSelectedGameObject(gameObject); }
+
+        public virtual void OnPointerDown(PointerEventData eventData)
+        {
+            if (IsInteractable() && navigation.mode != Navigation.Mode.None && EventSystem.current != null) Select();
+        }
+
+        public virtual void OnMove(AxisEventData eventData)
+        {
+            Selectable next = FindSelectableOn(eventData.moveDir);
+            if (next != null && next.IsActive()) next.Select();
+        }
+
+        public Selectable FindSelectableOn(MoveDirection dir)
+        {
+            bool horizontal = dir == MoveDirection.Left || dir == MoveDirection.Right;
+            switch (navigation.mode)
+            {
+                case Navigation.Mode.Explicit:
+                    return dir == MoveDirection.Left ? navigation.selectOnLeft : dir == MoveDirection.Right ? navigation.selectOnRight
+                        : dir == MoveDirection.Up ? navigation.selectOnUp : navigation.selectOnDown;
+                case Navigation.Mode.Automatic: return FindSelectable(dir);
+                case Navigation.Mode.Horizontal: return horizontal ? FindSelectable(dir) : null;
+                case Navigation.Mode.Vertical: return horizontal ? null : FindSelectable(dir);
+                default: return null;
+            }
+        }
+
+        // As Unity: the navigable selectable best placed in that direction (nearest, most in line). The shipped views
+        // carry no layout, so where every candidate stands at this one's place, the order of the view's nodes stands
+        // for it: down and right go to the next, up and left to the one before.
+        Selectable FindSelectable(MoveDirection dir)
+        {
+            Transform scope = transform;
+            while (scope.parent != null && scope.GetComponent<Canvas>() == null) scope = scope.parent;
+            List<Selectable> all = new List<Selectable>(scope.GetComponentsInChildren<Selectable>());
+            all.RemoveAll(s => s != this && (!s.IsInteractable() || s.navigation.mode == Navigation.Mode.None));
+            Vector2 d = dir == MoveDirection.Left ? new Vector2(-1, 0) : dir == MoveDirection.Right ? new Vector2(1, 0)
+                : dir == MoveDirection.Up ? new Vector2(0, 1) : new Vector2(0, -1);
+            Vector2 here = Place(transform);
+            Selectable best = null;
+            float bestScore = 0f;
+            bool laidOut = false;
+            foreach (Selectable s in all)
+            {
+                Vector2 v = Place(s.transform) - here;
+                float sqr = Vector2.Dot(v, v);
+                if (s == this || sqr == 0f) continue;
+                laidOut = true;
+                float dot = Vector2.Dot(d, v), score = dot / sqr;
+                if (dot > 0f && score > bestScore) { bestScore = score; best = s; }
+            }
+            if (laidOut) return best;
+            int i = all.IndexOf(this) + (dir == MoveDirection.Down || dir == MoveDirection.Right ? 1 : -1);
+            return i >= 0 && i < all.Count ? all[i] : null;
+        }
+
+        static Vector2 Place(Transform t)
+        {
+            Vector2 p = Vector2.zero;
+            for (; t != null; t = t.parent)
+            {
+                p += new Vector2(t.localPosition.x, t.localPosition.y);
+                if (t is RectTransform r) p += r.anchoredPosition;
+            }
+            return p;
+        }
     }
 
-    public class Button : Selectable, IPointerClickHandler
+    public class Button : Selectable, IPointerClickHandler, ISubmitHandler
     {
         public class ButtonClickedEvent : UnityEvent { }
         public ButtonClickedEvent onClick = new ButtonClickedEvent();
@@ -68,9 +138,10 @@ namespace UnityEngine.UI
         {
             if (IsActive() && interactable) onClick.Invoke();
         }
+        public virtual void OnSubmit(BaseEventData eventData) { OnPointerClick(null); }
     }
 
-    public class Toggle : Selectable, IPointerClickHandler
+    public class Toggle : Selectable, IPointerClickHandler, ISubmitHandler
     {
         public class ToggleEvent : UnityEvent<bool> { }
         public ToggleEvent onValueChanged = new ToggleEvent();
@@ -80,6 +151,7 @@ namespace UnityEngine.UI
         {
             if (IsActive() && interactable) isOn = !isOn;
         }
+        public virtual void OnSubmit(BaseEventData eventData) { OnPointerClick(null); }
     }
 
     public class Slider : Selectable
@@ -92,6 +164,14 @@ namespace UnityEngine.UI
         {
             get { return m_value; }
             set { float v = Mathf.Clamp(value, minValue, maxValue); if (v == m_value) return; m_value = v; onValueChanged.Invoke(v); }
+        }
+        // Left and right step the value by a tenth where no selectable lies that way.
+        public override void OnMove(AxisEventData eventData)
+        {
+            bool left = eventData.moveDir == MoveDirection.Left;
+            if ((left || eventData.moveDir == MoveDirection.Right) && IsActive() && IsInteractable() && FindSelectableOn(eventData.moveDir) == null)
+                value += (left ? -0.1f : 0.1f) * (maxValue - minValue);
+            else base.OnMove(eventData);
         }
     }
 

@@ -1,5 +1,6 @@
-// Stands in for the Unity engine: WWW and UnityWebRequest. Local paths and file:// URLs complete at once; there is
-// no network, so other URLs fail at once with an error.
+// Stands in for the Unity engine: WWW and UnityWebRequest. Local paths and file:// URLs complete at once. There is no
+// network: an http(s) URL is read from the folder the setting BRIVETOR_WEB names (<host>/<path> under it), with the
+// headers a server sends; without the setting or the file it fails at once as offline.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,11 +15,35 @@ namespace UnityEngine
     {
         internal static byte[] Read(string url, out string error)
         {
+            return Read(url, out error, new Dictionary<string, string>());
+        }
+        internal static byte[] Read(string url, out string error, Dictionary<string, string> headers)
+        {
             error = null;
-            string path = url;
+            string path = url, web = Environment.GetEnvironmentVariable("BRIVETOR_WEB");
+            bool http = url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
             if (url.StartsWith("file:", StringComparison.OrdinalIgnoreCase)) path = new Uri(url).LocalPath;
-            else if (url.Contains("://")) { error = "Cannot resolve destination host"; return new byte[0]; }
-            try { return File.ReadAllBytes(path); }
+            else if (http && !string.IsNullOrEmpty(web))
+            {
+                Uri u = new Uri(url);
+                path = Path.Combine(web, u.Host, Uri.UnescapeDataString(u.AbsolutePath).TrimStart('/'));
+            }
+            if (url.Contains("://") && !url.StartsWith("file:", StringComparison.OrdinalIgnoreCase) && !File.Exists(path))
+            {
+                error = "Cannot resolve destination host";
+                return new byte[0];
+            }
+            try
+            {
+                byte[] b = File.ReadAllBytes(path);
+                if (http)
+                {
+                    headers["STATUS"] = "HTTP/1.1 200 OK";
+                    headers["CONTENT-LENGTH"] = b.Length.ToString();
+                    headers["CONTENT-TYPE"] = "application/octet-stream";
+                }
+                return b;
+            }
             catch (Exception) { error = "Couldn't open file " + path; return new byte[0]; }
         }
     }
@@ -32,7 +57,7 @@ namespace UnityEngine
         public void InitWWW(string url, byte[] postData, Dictionary<string, string> iHeaders)
         {
             this.url = url;
-            m_bytes = LocalFetch.Read(url, out string e);
+            m_bytes = LocalFetch.Read(url, out string e, responseHeaders);
             error = e;
             m_tex = null;
         }
@@ -45,7 +70,7 @@ namespace UnityEngine
         public Texture2D texture { get { return error != null ? null : m_tex ?? (m_tex = new Texture2D(2, 2)); } }
         public Texture2D textureNonReadable { get { return texture; } }
         public AssetBundle assetBundle { get { return null; } }
-        public Dictionary<string, string> responseHeaders { get { return new Dictionary<string, string>(); } }
+        public Dictionary<string, string> responseHeaders { get; } = new Dictionary<string, string>();
         public void Dispose() { }
         public static string EscapeURL(string s) { return Uri.EscapeDataString(s ?? ""); }
     }
