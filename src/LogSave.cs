@@ -115,8 +115,8 @@ public class LogSave
 
                 // Reads the eight characters after the name prefix as the yyyyMMdd date, e.g.
                 // "brivetor_log_20240101_..." yields the date text; a matching name shorter than
-                // 19 characters throws here.
-                dateText = file.Name.Substring(11, 8);
+                // 21 characters throws here.
+                dateText = file.Name.Substring(13, 8);
                 if (!string.IsNullOrEmpty(dateText))
                 {
                     Debug.Log("dateText===" + dateText);

@@ -5,7 +5,8 @@ using System.Collections.Generic;
 
 namespace QCloud {
 	public class CosCloud {
-		private const string COSAPI_CGI_URL = "http://gz.file.myqcloud.com/files/v2/";
+		// The setting BRIVETOR_COS_HOST (host:port) points the uploads at another host.
+		private static readonly string COSAPI_CGI_URL = "http://" + (Environment.GetEnvironmentVariable("BRIVETOR_COS_HOST") ?? "gz.file.myqcloud.com") + "/files/v2/";
 
 		private const int SLICE_UPLOAD_FILE_SIZE = 8 * 1024 * 1024;
 

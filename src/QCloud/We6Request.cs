@@ -102,10 +102,11 @@ namespace QCloud {
 				}
 				WebResponse response = request.GetResponse();
 				using (Stream stream = response.GetResponseStream()) {
+					StreamReader reader = new StreamReader(stream, Encoding.UTF8);
+					string result = reader.ReadToEnd();
 					response.Close();
 					response = null;
-					StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-					return reader.ReadToEnd();
+					return result;
 				}
 			} catch (WebException ex) {
 				// A 4xx or 5xx reply comes back like a success, so the result string must be

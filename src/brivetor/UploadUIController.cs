@@ -46,6 +46,7 @@ namespace brivetor
         {
             base.Init();
             logList = m_View.GetUINodeCmp<CUIListScript>("m_GmList");
+            logList.SetElementSelectChangedEvent(UIEventEnum.UPLoad_ListItem_Selected);
             InitWe6LogList();
         }
 
