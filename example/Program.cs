@@ -17,6 +17,12 @@ public static class Game
         {
             Environment.SetEnvironmentVariable("BRIVETOR_SERVER_REPLIES", System.IO.Path.Combine(Application.dataPath, "..", "example", "replies"));
         }
+        // The log upload's storage stand-in, when a setting points the upload host at this machine.
+        string cosHost = Environment.GetEnvironmentVariable("BRIVETOR_COS_HOST");
+        if (cosHost != null && (cosHost.StartsWith("127.0.0.1:") || cosHost.StartsWith("localhost:")))
+        {
+            CosServer.CosServerStandIn.Start(cosHost, Environment.GetEnvironmentVariable("BRIVETOR_COS_FOLDER") ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "brivetor-cos"));
+        }
         EngineHost.RegisterScene("Logo", () => new GameObject("Logo").AddComponent<LogoScene>());
         EngineHost.RegisterScene("MainEntry", () => BuildBoot(true));
         EngineHost.RegisterScene("Login", () => new GameObject("LoginScene").AddComponent<LoginScene>());
