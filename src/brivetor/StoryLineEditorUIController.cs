@@ -31,6 +31,10 @@ namespace brivetor
 			return EAssetID.StoryLineEditorUIView;
 		}
 
+		public override ReciveRemoteCommandLayer ReciveRemoteLayer {
+			get { return ReciveRemoteCommandLayer.Base; }
+		}
+
 		protected override void RegisterDelegates ()
 		{
 			base.RegisterDelegates ();
