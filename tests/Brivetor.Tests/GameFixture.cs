@@ -20,9 +20,16 @@ public class GameFixture
     public string ScreenAtBoot;
     public int BootErrors;
 
-    public GameFixture()
+    // A fresh device before any test runs: the first log line (LogSave) fixes the game's persistent folder
+    // (ResourcesMgr), and a rule test may write one before the game boots.
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void FreshDevice()
     {
         Environment.SetEnvironmentVariable("BRIVETOR_PERSISTENT", Path.Combine(Path.GetTempPath(), "brivetor-tests-" + Guid.NewGuid().ToString("N")));
+    }
+
+    public GameFixture()
+    {
         Game.Start();
         LoginAtBoot = WaitFor(() => Scene?.GetWindowController<LoginUIController>(), 20f);
         LoginShownAtBoot = LoginAtBoot != null && LoginAtBoot.IsActive;
