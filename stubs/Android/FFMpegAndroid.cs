@@ -5,8 +5,9 @@ using UnityEngine;
 namespace JavaSide
 {
     /// <summary>
-    /// The playlist is the opened url, then each queued url until "end"; each segment lasts SegmentSeconds.
-    /// Times are seconds on the whole playlist. Nothing is decoded and no texture is filled.
+    /// The playlist is the opened url (one segment per "_timi_"-joined url), then each queued url until "end"; each
+    /// segment lasts SegmentSeconds. Times are seconds on the whole playlist. Nothing is decoded and no texture is
+    /// filled; the frame size is reported once prepared.
     /// </summary>
     [UnityEngine.JavaClass("com.zalvolio.interfilm.java.FFMpegAndroid")]
     public class FFMpegAndroid
@@ -15,6 +16,7 @@ namespace JavaSide
         const int IDLE = 0, ASYNC_PREPARING = 2, STARTED = 4, PAUSED = 5, STOPPING = 10;
 
         public static float SegmentSeconds = 10f;
+        const string FrameSize = "1280,720";
         static readonly FFMpegAndroid instance = new FFMpegAndroid();
 
         readonly List<string> segments = new List<string>();
@@ -64,7 +66,7 @@ namespace JavaSide
         {
             Advance();
             segments.Clear();
-            segments.Add(url);
+            segments.AddRange(url.Split(new[] { "_timi_" }, System.StringSplitOptions.None));
             closed = prepared = false;
             time = beginTime;
             beginTime = 0;
@@ -76,6 +78,7 @@ namespace JavaSide
                 prepared = true;
                 state = STARTED;
                 DurationsChanged();
+                Send("TexSizeChanged", FrameSize);
                 Send("PlaybackStateDidChanged", "");
             });
         }
@@ -190,17 +193,16 @@ namespace JavaSide
         }
 
         /// <summary>
-        /// Plays the button's video next: the playlist is cut after the current segment and the clock moves to its start.
+        /// Plays the button's video at once as a new playlist from 0; the game queues the rest of it.
         /// </summary>
         public void FFClickButton(long btnPtr, int jumpFlag)
         {
             if (btnPtr < 0 || btnPtr >= buttons.Count) return;
             Advance();
-            int cur = System.Math.Min((int)(time / SegmentSeconds), segments.Count - 1);
-            segments.RemoveRange(cur + 1, segments.Count - cur - 1);
+            segments.Clear();
             segments.Add(buttons[(int)btnPtr]);
             closed = false;
-            time = (cur + 1) * (double)SegmentSeconds;
+            time = 0;
             DurationsChanged();
         }
 
