@@ -459,6 +459,8 @@ namespace brivetor
                 {
                     ApolloConfigDefine.GAMESERVER_APPLEREVIEW = netMsg.Body.ResCSAccountLogin.ReviewAddr;
                     ApolloWrapper.Login.AppleReviewLogin();
+                    // The review server's login state is already running; this reply is not its own.
+                    return;
                 }
                 else
                 {

@@ -1,4 +1,4 @@
-// Stands in for the Apollo network connector: a loopback that hands each whole message to the game-server stand-in.
+// Stands in for the Apollo network connector: a loopback that hands each whole message to the game-server stand-in and loses the link when the server drops it.
 using GameServer;
 using UnityEngine;
 
@@ -86,7 +86,18 @@ namespace Apollo
             {
                 return ApolloResult.NoConnection;
             }
-            GameServerStandIn.Receive(data, len);
+            if (!GameServerStandIn.Receive(data, len))
+            {
+                // The server dropped the link: the SDK tells it on a later update, by the disconnect event.
+                connected = false;
+                EngineHost.Post(() =>
+                {
+                    if (DisconnectEvent != null)
+                    {
+                        DisconnectEvent(ApolloResult.Success);
+                    }
+                });
+            }
             return ApolloResult.Success;
         }
 
