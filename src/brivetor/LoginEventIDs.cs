@@ -59,9 +59,12 @@ namespace brivetor
         NetWorkStateChange = (int)UIEventEnum.Net_NetStateModeChange,
     }
 
+    /// <summary>
+    /// UI events of the login notice. Own ids run from 2500; the login panel is already up, nothing listens.
+    /// </summary>
     public enum UIEventID
     {
-        UI_EVT_LOGIN_SHOW_LOGIN_PANEL = (int)UIEventEnum.NoticeUI_NoticeFinish_StartLogin,
+        UI_EVT_LOGIN_SHOW_LOGIN_PANEL = 2500,
     }
 
     /// <summary>

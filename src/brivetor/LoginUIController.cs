@@ -330,6 +330,7 @@ namespace brivetor
         public override void OnShow()
 		{
 			base.OnShow ();
+            TencentTipInit();
 
             if ( null == this.randomChangeBG )
             {

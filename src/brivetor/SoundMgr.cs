@@ -56,6 +56,9 @@ namespace brivetor
 
             music.volume = 0.85f;
             effect.volume = 0.85f;
+            // The setting screen's switches, kept as "True"/"False"; none kept means on.
+            SetMusicAvalibe(PlayerPrefs.GetString("MusicToggle", "True") == "True");
+            SetEffectAvalibe(PlayerPrefs.GetString("SoundToggle", "True") == "True");
         }
 
         public void Stop() 

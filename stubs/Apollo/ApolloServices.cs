@@ -1,4 +1,5 @@
-// Stands in for the Apollo network, common, notice, share and pay services: reachable by WiFi, no notices, shares succeed, pay is not paid.
+// Stands in for the Apollo network, common, notice, share and pay services: reachable by WiFi, the notices of the file
+// BRIVETOR_NOTICES names (none without it), shares succeed, pay is not paid.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -83,9 +84,20 @@ namespace Apollo
         {
         }
 
+        // The file holds the notices by scene: { "1": [ { "MsgTitle": "...", "MsgContent": "..." } ] }.
         public void GetNoticeData(APOLLO_NOTICETYPE type, string scene, ref ApolloNoticeInfo info)
         {
             info = new ApolloNoticeInfo();
+            string file = System.Environment.GetEnvironmentVariable("BRIVETOR_NOTICES");
+            if (string.IsNullOrEmpty(file) || !System.IO.File.Exists(file))
+            {
+                return;
+            }
+            var scenes = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, List<ApolloNoticeData>>>(System.IO.File.ReadAllText(file));
+            if (scenes != null && scenes.TryGetValue(scene, out List<ApolloNoticeData> list) && list != null)
+            {
+                info.DataList.AddRange(list);
+            }
         }
     }
 
