@@ -90,8 +90,8 @@ namespace UnityEngine.UI
         }
 
         // As Unity: the navigable selectable best placed in that direction (nearest, most in line). The shipped views
-        // carry no layout, so where every candidate stands at this one's place, the order of the view's nodes stands
-        // for it: down and right go to the next, up and left to the one before.
+        // carry no layout (or move only whole panels), so where none placed elsewhere lies that way, the order of the
+        // view's nodes standing at this one's place stands for it: down and right go to the next, up and left to the one before.
         Selectable FindSelectable(MoveDirection dir)
         {
             Transform scope = transform;
@@ -103,17 +103,16 @@ namespace UnityEngine.UI
             Vector2 here = Place(transform);
             Selectable best = null;
             float bestScore = 0f;
-            bool laidOut = false;
             foreach (Selectable s in all)
             {
                 Vector2 v = Place(s.transform) - here;
                 float sqr = Vector2.Dot(v, v);
                 if (s == this || sqr == 0f) continue;
-                laidOut = true;
                 float dot = Vector2.Dot(d, v), score = dot / sqr;
                 if (dot > 0f && score > bestScore) { bestScore = score; best = s; }
             }
-            if (laidOut) return best;
+            if (best != null) return best;
+            all.RemoveAll(s => Place(s.transform) != here);
             int i = all.IndexOf(this) + (dir == MoveDirection.Down || dir == MoveDirection.Right ? 1 : -1);
             return i >= 0 && i < all.Count ? all[i] : null;
         }
