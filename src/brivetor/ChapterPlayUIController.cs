@@ -3,11 +3,13 @@ using UnityEngine;
 namespace brivetor
 {
     /// <summary>
-    /// 未开放章节：Locking(已达成结局但未购买)可去购买，Waitting(未达成上一章对应结局)只显示提示
+    /// 未开放章节：Locking(已达成结局但未购买)可去购买，还在解锁倒计时的可用金币加速；Waitting(未达成上一章对应结局)只显示提示
     /// </summary>
     public class ChapterPlayUIController : BasePopupWindowController
     {
         private string chapterID = string.Empty;
+        //距解锁的秒数，按章节信息回包的服务器时间算
+        private uint lockLeftTime;
 
         public override EAssetID GetViewAssetId()
         {
@@ -43,16 +45,41 @@ namespace brivetor
             Utility.CustomSetActive(m_View.GetUINode(UNN_ChapterPlayUIView.m_WattingObj), !isLocking);
             Utility.CustomSetActive(m_View.GetUINode(UNN_ChapterPlayUIView.m_LockIcon), !isLocking);
             Utility.CustomSetActive(m_View.GetUINode(UNN_ChapterPlayUIView.m_Tips), false);
+
+            lockLeftTime = 0;
+            var chapterInfo = ClientDataStoreManger.Instance.FindOrBindDataStore<StoryLineDataStore>().csResGetCharpterInfo;
+            if (isLocking && chapterInfo != null)
+            {
+                foreach (var charpter in chapterInfo.CharpterList)
+                {
+                    if (charpter.CharpterId == id && charpter.LockEndTime > chapterInfo.Timenow)
+                    {
+                        lockLeftTime = charpter.LockEndTime - chapterInfo.Timenow;
+                    }
+                }
+            }
+            Utility.CustomSetActive(m_View.GetUINode(UNN_ChapterPlayUIView.m_UnlockTime), lockLeftTime > 0);
+            m_View.GetUINodeText(UNN_ChapterPlayUIView.m_UnlockTime).text = StoryLineDataStore.FormatTime((int)lockLeftTime) + "后解锁";
             if (!isLocking)
             {
                 m_View.GetUINodeText(UNN_ChapterPlayUIView.m_WaitText).text = "达成上一章对应结局后开启";
             }
         }
 
-        //已达成结局，购买后开启
+        //已达成结局，购买后开启；倒计时中则用金币加速，每枚金币抵TimePerCoin秒
         private void OnPlayChapterClicked(GameObject go)
         {
             Close();
+            if (lockLeftTime > 0)
+            {
+                PlayerDataStore pds = ClientDataStoreManger.Instance.FindOrBindDataStore<PlayerDataStore>();
+                uint timePerCoin = pds.curCoinInfo.TimePerCoin;
+                uint allCost = (lockLeftTime + timePerCoin - 1) / timePerCoin;
+                uint realCost = (uint)System.Math.Min(allCost, pds.PlayerGoldCoin);
+                GUIManager.Instance.UISceneObject.ShowPopupWindow<UnlockChpaterUIController>()
+                    .SetData(chapterID, allCost, realCost, pds.PlayerGoldCoin, StoryLineDataStore.FormatTime((int)(realCost * timePerCoin)));
+                return;
+            }
             GUIManager.Instance.UISceneObject.ShowPopupWindow<BuyChapterMessageBoxUIController>().SetData(chapterID, BuyChapterButtonStyle.FirstStyle);
         }
     }

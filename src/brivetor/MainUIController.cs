@@ -299,11 +299,7 @@ namespace brivetor
             Utility.CustomSetActive(m_View.GetUINode("m_btnBrivetorBuyChapter"), false);
             Utility.CustomSetActive(m_View.GetUINode("m_btnBrivetorStart"), false);
             Utility.CustomSetActive(m_View.GetUINode("m_btnBrivetorSetting"), false);
-            // Notes and story map are greyed out until the first choice is made. Their click
-            // handlers repeat the same check and show a tip instead of opening.
-            bool isNeedGray = !ClientDataStoreManger.Instance.FindOrBindDataStore<NewGuideDataStore>().IsFirstChoiceOption();
-            MakeBtnGray(m_View.GetUINode("m_btnBrivetorNote"), isNeedGray);
-            MakeBtnGray(m_View.GetUINode("m_btnBrivetorStory"), isNeedGray);
+            OnNewGuideRefresh(null);
 
             // The buttons appear in this fixed order, breakTime (0.02 s) apart. Six steps take
             // about 0.12 s in all.
@@ -319,6 +315,17 @@ namespace brivetor
             yield return new WaitForSeconds(breakTime);
             Utility.CustomSetActive(m_View.GetUINode("m_btnBrivetorSetting"), true);
             yield return new WaitForSeconds(breakTime);
+        }
+
+        /// <summary>
+        /// Notes and story map are greyed out until the first choice is made. Their click
+        /// handlers repeat the same check and show a tip instead of opening.
+        /// </summary>
+        private void OnNewGuideRefresh(BaseEventMsg msg)
+        {
+            bool isNeedGray = !ClientDataStoreManger.Instance.FindOrBindDataStore<NewGuideDataStore>().IsFirstChoiceOption();
+            MakeBtnGray(m_View.GetUINode("m_btnBrivetorNote"), isNeedGray);
+            MakeBtnGray(m_View.GetUINode("m_btnBrivetorStory"), isNeedGray);
         }
 
         /// <summary>
@@ -445,6 +452,7 @@ namespace brivetor
             RegisterEventHandler(213, BackToMain);
 
             RegisterEventHandler(1403, OnResGetShopInfo);
+            RegisterEventHandler((uint)GameEventID.EVENT_NEWGUIDE_NTF_ALL, OnNewGuideRefresh);
         }
 
         private void NewUserRegister(BaseEventMsg msg)
@@ -521,6 +529,7 @@ namespace brivetor
             UnRegisterEventHandler(1403, OnResGetShopInfo);
             UnRegisterEventHandler(1301, BackToMain);
             UnRegisterEventHandler(1302, BackToMain);
+            UnRegisterEventHandler((uint)GameEventID.EVENT_NEWGUIDE_NTF_ALL, OnNewGuideRefresh);
             // Detaches the Sns callback added in QueryMyInfo, so a late reply does not reach a
             // closed window.
             IApolloSnsService snsService = IApollo.Instance.GetService(ApolloService.Sns) as IApolloSnsService;

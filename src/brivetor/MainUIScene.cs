@@ -33,6 +33,7 @@ namespace brivetor
             RegisterEventHandler((uint)EGameUIEvent.RETURNTOMAINVIEW, OnReturnToMainView);
             RegisterEventHandler((uint)EUIEventID.BackToScenarioHadPop, OnReturnToMainView);
             RegisterEventHandler((uint)EGameUIEvent.GETSTORYLINETOTALREWARD_END, OnEndReward);
+            RegisterEventHandler((uint)GameEventID.EVENT_GAME_TIPS, OnGameTips);
 
             m_MainUIViewController = CreateWindowController<MainUIController>();
         }
@@ -144,6 +145,12 @@ namespace brivetor
         void OnEndReward(BaseEventMsg msg)
         {
             EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EventID.SM_SHOW_CHAPTER_END_UI);
+        }
+
+        //新成就、探索奖励的提示，正在显示时排队
+        void OnGameTips(BaseEventMsg msg)
+        {
+            ShowPopupWindow<GameTipsUIController>().SetParas(msg.Params[0]);
         }
     }
 }
