@@ -48,7 +48,7 @@ namespace brivetor
 
             lockLeftTime = 0;
             var chapterInfo = ClientDataStoreManger.Instance.FindOrBindDataStore<StoryLineDataStore>().csResGetCharpterInfo;
-            if (isLocking && chapterInfo != null)
+            if (isLocking)
             {
                 foreach (var charpter in chapterInfo.CharpterList)
                 {
