@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using brivetor;
 using Deploy;
 using GameServer;
@@ -10,37 +9,29 @@ using Xunit;
 
 public partial class JobTests
 {
-    // A player who made the first choice (guide bit 10), played B101, B102 and the good end B104 of chapter 1 and
-    // stands at B102; chapter 2 is unpaid and 10 h from its unlock time; 520 coins, 60 s per coin.
-    static readonly string StoryReplies = Path.Combine(Application.dataPath, "..", "tests", "Brivetor.Tests", "StoryLineReplies");
-
-    // Logs in afresh with the story replies, runs the test, then logs out and restores the replies folder.
+    // With the replies of a player who made the first choice (guide bit 10), played B101, B102 and the good end B104
+    // of chapter 1 and stands at B102; chapter 2 is unpaid and 10 h from its unlock time; 520 coins, 60 s a coin.
     static void WithStoryPlayer(Action test)
     {
-        string replies = Environment.GetEnvironmentVariable("BRIVETOR_SERVER_REPLIES");
-        Environment.SetEnvironmentVariable("BRIVETOR_SERVER_REPLIES", StoryReplies);
-        try
+        AtLogin();
+        WithReplies("StoryLine", () =>
         {
-            if (GameFixture.Scene?.GetWindowController<MainUIController>() != null)
+            try
             {
-                Login.Logout();
-                Game.Wait(2f);
+                Assert.NotNull(GameFixture.AtMain());
+                // The main screen's buttons come in one by one.
+                Game.Wait(1f);
+                GameServerStandIn.Received.Clear();
+                test();
             }
-            Assert.NotNull(GameFixture.AtMain());
-            // The main screen's buttons come in one by one.
-            Game.Wait(1f);
-            GameServerStandIn.Received.Clear();
-            test();
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("BRIVETOR_SERVER_REPLIES", replies);
-            Login.Logout();
-            Game.Wait(2f);
-        }
+            finally
+            {
+                AtLogin();
+            }
+        });
     }
 
-    static Msg Sent(Msg.Types.Cmd_C2G cmd)
+    static Msg LastSent(Msg.Types.Cmd_C2G cmd)
     {
         return GameServerStandIn.Received.FindLast(m => m.Head.Cmd == (int)cmd);
     }
@@ -64,7 +55,7 @@ public partial class JobTests
         WithStoryPlayer(() =>
         {
             OpenStoryLine();
-            Assert.NotNull(Sent(Msg.Types.Cmd_C2G.C2GReqBlockPath));
+            Assert.NotNull(LastSent(Msg.Types.Cmd_C2G.C2GReqBlockPath));
             StoryLineContainer container = Game.Find("StoryLineContainer_0").GetComponent<StoryLineContainer>();
             // Three played blocks, the unplayed ending B103 locked, and the lines between them; the marker at B102.
             Assert.Equal(4, container.StoryNodeList.Count);
@@ -76,7 +67,7 @@ public partial class JobTests
 
             // The second gift is claimable: the claim goes out and the coins follow the reply.
             Game.Tap("m_Gift_2");
-            Assert.Equal(2u, Sent(Msg.Types.Cmd_C2G.C2GReqReceiveSettleReward).Body.ReqRecvSettleReward.RewardId);
+            Assert.Equal(2u, LastSent(Msg.Types.Cmd_C2G.C2GReqReceiveSettleReward).Body.ReqRecvSettleReward.RewardId);
             Assert.Contains("m_CoinNum: 540", Game.Screen());
 
             // A played block other than the current one starts the game from that block.
@@ -84,7 +75,7 @@ public partial class JobTests
             Game.Key(KeyCode.KeypadEnter);
             Assert.Contains("m_NameText: 接头", Game.Screen());
             Game.Tap("m_PlayButton");
-            Assert.Equal("B101", Sent(Msg.Types.Cmd_C2G.C2GReqBeginFromBlock).Body.ReqCSBeginFromBlock.BlockId);
+            Assert.Equal("B101", LastSent(Msg.Types.Cmd_C2G.C2GReqBeginFromBlock).Body.ReqCSBeginFromBlock.BlockId);
             Assert.Null(Game.Find("StoryLineUIView - StoryLineUIView"));
         });
     }
@@ -96,7 +87,7 @@ public partial class JobTests
         {
             OpenStoryLine();
             Game.Tap("m_ChapterBtn");
-            Assert.NotNull(Sent(Msg.Types.Cmd_C2G.C2GReqGetCharpter));
+            Assert.NotNull(LastSent(Msg.Types.Cmd_C2G.C2GReqGetCharpter));
             Assert.Equal(ChapterNodeState.Open, ChapterNode("Chapter1").State);
             Assert.Equal(ChapterNodeState.Open, ChapterNode("Egg1").State);
             // Chapter 1's good end is played, chapter 2 is unpaid.
@@ -134,7 +125,7 @@ public partial class JobTests
             Assert.Contains("m_NameText: 金币不足", screen);
             Assert.Contains("m_TimeText: 520 , 可加速 08:40:00 ,  是否继续?", screen);
             Game.Tap("m_OKBtn2");
-            Assert.Equal("2", Sent(Msg.Types.Cmd_C2G.C2GReqUnlockChapter).Body.ReqCSUnlockChapter.ChapterId);
+            Assert.Equal("2", LastSent(Msg.Types.Cmd_C2G.C2GReqUnlockChapter).Body.ReqCSUnlockChapter.ChapterId);
             // The reply's unlock time has come: the chapter opens.
             Assert.Equal(ChapterNodeState.Open, ChapterNode("Chapter2").State);
         });
