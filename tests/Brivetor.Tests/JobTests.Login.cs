@@ -8,7 +8,7 @@ using Xunit;
 
 public partial class JobTests
 {
-    static readonly string LoginData = Path.Combine(Application.dataPath, "..", "tests", "Brivetor.Tests", "Login");
+    static readonly string Notices = Path.Combine(Application.dataPath, "..", "tests", "Brivetor.Tests", "Login", "Notices.json");
 
     /// <summary>Runs the step with env name set to value, then puts the setting back.</summary>
     static void WithSetting(string name, string value, Action step)
@@ -48,10 +48,10 @@ public partial class JobTests
         return urls;
     }
 
-    /// <summary>From the main screen into a chapter, the server answering the start with Login/Replies/2.json.</summary>
+    /// <summary>From the main screen into a chapter, the server answering the start from ServerReplies/Play.</summary>
     static GameUIController StartChapter()
     {
-        WithSetting("BRIVETOR_SERVER_REPLIES", Path.Combine(LoginData, "Replies"), () => Game.Tap("m_btnBrivetorStart"));
+        WithReplies("Play", () => Game.Tap("m_btnBrivetorStart"));
         return GameFixture.WaitFor(() => GameFixture.Scene?.GetWindowController<GameUIController>() is GameUIController g && g.IsActive ? g : null, 5f);
     }
 
@@ -78,7 +78,7 @@ public partial class JobTests
         GameFixture.AtMain();
         try
         {
-            WithSetting("BRIVETOR_NOTICES", Path.Combine(LoginData, "Notices.json"), () =>
+            WithSetting("BRIVETOR_NOTICES", Notices, () =>
             {
                 GameNetHandler.Instance.NetWorkChannel.Logout();
                 GameFixture.WaitFor(() => GameFixture.Scene?.GetWindowController<NoticeUIController>(), 10f);
@@ -89,7 +89,7 @@ public partial class JobTests
 
             // Closing the notice (event 17) logs in with no login tap.
             Game.Tap("m_CloseButton");
-            Assert.NotNull(GameFixture.WaitFor(() => GameFixture.Scene?.GetWindowController<MainUIController>(), 30f));
+            Assert.NotNull(GameFixture.WaitFor(() => Main, 30f));
         }
         finally
         {
@@ -153,7 +153,7 @@ public partial class JobTests
         Assert.Equal("m_noteBtn", Selected);
         Game.Key(KeyCode.Escape);
         Game.Key(KeyCode.Escape);
-        Assert.True(GameFixture.Scene.GetWindowController<MainUIController>().IsActive);
+        Assert.NotNull(Main);
         if (Game.Screen().Contains("[BuyChapterMessageBoxUIView"))
         {
             Game.Key(KeyCode.Escape);
