@@ -35,7 +35,7 @@ public partial class JobTests
     public void J07_AChapterPlaysItsOptionsAndQteAndBackContinuesIt()
     {
         Assert.NotNull(GameFixture.AtMain());
-        WithReplies("Play", () =>
+        WithReplies("ChapterPlay", () =>
         {
             GameServerStandIn.Received.Clear();
             Game.Tap("m_btnBrivetorStart");
