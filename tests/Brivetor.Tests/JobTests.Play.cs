@@ -1,3 +1,4 @@
+using System;
 using brivetor;
 using Deploy;
 using GameServer;
@@ -30,15 +31,25 @@ public partial class JobTests
         Assert.NotNull(GameFixture.WaitFor(() => Main, 5f));
     }
 
+    /// <summary>From the main screen, Start with the server answering from ServerReplies/name; the test ends in play.</summary>
+    static void StartWith(string replies, Action test)
+    {
+        Assert.NotNull(GameFixture.AtMain());
+        WithReplies(replies, () =>
+        {
+            GameServerStandIn.Received.Clear();
+            Game.Tap("m_btnBrivetorStart");
+            test();
+            BackToMain();
+        });
+    }
+
     // Sample story (JsonData): B101 asks, B102 holds a press QTE, B103 is a bad ending, B104 ends chapter 1.
     [Fact]
     public void J07_AChapterPlaysItsOptionsAndQteAndBackContinuesIt()
     {
-        Assert.NotNull(GameFixture.AtMain());
-        WithReplies("ChapterPlay", () =>
+        StartWith("ChapterPlay", () =>
         {
-            GameServerStandIn.Received.Clear();
-            Game.Tap("m_btnBrivetorStart");
             Assert.Equal(-1, LastChoice.Choice);
             Game.Wait(3f);
             Assert.Equal("00:0" + (int)MedaiPlayerCtrl.inst.CurrentTime(), TextOf("m_textCurTime"));
@@ -65,18 +76,14 @@ public partial class JobTests
             Assert.Equal(3u, LastChoice.Idx);
             Assert.NotNull(GameFixture.WaitFor(() => Game.Find("m_ChapterEndButton"), 5f));
             Assert.Equal(1, Saved(PlayState.PsFinish));
-            BackToMain();
         });
     }
 
     [Fact]
     public void J08_AChapterEndShowsItsRewardAndTheNextChapterPlays()
     {
-        Assert.NotNull(GameFixture.AtMain());
-        WithReplies("ChapterEnd", () =>
+        StartWith("ChapterEnd", () =>
         {
-            GameServerStandIn.Received.Clear();
-            Game.Tap("m_btnBrivetorStart");
             Assert.NotNull(GameFixture.WaitFor(() => Game.Find("m_ChapterEndButton"), 5f));
             Game.Tap("m_ChapterEndButton");
 
@@ -93,19 +100,15 @@ public partial class JobTests
             Assert.Equal("B201", GameServerStandIn.Received.FindLast(m => m.Body.ReqCSBeginFromBlock != null).Body.ReqCSBeginFromBlock.BlockId);
             Assert.True(Shown<OptionUIController>(5f));
             Assert.Equal("第二章·抉择", TextOf("m_textTitle"));
-            BackToMain();
         });
     }
 
     [Fact]
     public void J09_ABadEndingRevivesFreeOnceThenForCoins()
     {
-        Assert.NotNull(GameFixture.AtMain());
-        WithReplies("Revive", () =>
+        StartWith("Revive", () =>
         {
-            GameServerStandIn.Received.Clear();
             PlayerDataStore player = ClientDataStoreManger.Instance.FindOrBindDataStore<PlayerDataStore>();
-            Game.Tap("m_btnBrivetorStart");
             for (int i = 1; i <= 2; i++)
             {
                 // Letting the countdown run out takes the default option, here the bad ending.
@@ -125,7 +128,6 @@ public partial class JobTests
                 Assert.False(GameFixture.Scene.PopupWindowExists<GameEndUIController>());
             }
             Assert.True(Shown<OptionUIController>(5f));
-            BackToMain();
         });
     }
 }
