@@ -233,6 +233,14 @@ public static class Game
             {
                 sb.Append("  input ").Append(c.name).Append(": ").Append(input.text).Append("\n");
             }
+            else if (c.GetComponent<Toggle>() is Toggle toggle)
+            {
+                sb.Append("  toggle ").Append(c.name).Append(toggle.isOn ? ": on\n" : ": off\n");
+            }
+            else if (c.GetComponent<Slider>() is Slider slider)
+            {
+                sb.Append("  slider ").Append(c.name).Append(": ").Append(slider.value.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)).Append("\n");
+            }
             else if (text != null && !string.IsNullOrEmpty(text.text))
             {
                 sb.Append("  ").Append(c.name).Append(": ").Append(text.text).Append("\n");
