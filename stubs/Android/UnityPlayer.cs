@@ -20,10 +20,12 @@ namespace JavaSide
 
     /// <summary>
     /// The device's OTT user is a visitor named after the device id; OttLogin registers it, OttLogout makes a new visitor.
-    /// Pay is never completed.
+    /// Pay is never completed: YwPay shows the order in the log and answers PayAnswer, not paid unless a test sets another.
     /// </summary>
     public class GameActivity
     {
+        public static int PayAnswer = 4001;
+
         int visitorNo;
         bool registered;
 
@@ -73,7 +75,8 @@ namespace JavaSide
 
         public void YwPay(int price, int goodsId, int count, string goodsName, string goodsSummary, string notifyUrl, string tradeNo, bool useActivationCode)
         {
-            Sdk(4001, JsonConvert.SerializeObject(new { msg = "not paid" }));
+            UnityEngine.Debug.Log("YwPay " + goodsName + " " + price + " order " + tradeNo + (useActivationCode ? " activation" : "") + ": " + (PayAnswer == 4001 ? "not paid" : PayAnswer.ToString()));
+            Sdk(PayAnswer, JsonConvert.SerializeObject(new { msg = "not paid" }));
         }
 
         public void WeiboAuth()
