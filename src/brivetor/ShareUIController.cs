@@ -69,6 +69,12 @@ namespace brivetor
         {
             base.RegisterDelegates();
 
+            UIUtil.RegisterButtonClick(m_View.GetUINodeBtn(UNN_ShareUIView.m_QQFriendsShareBtn), OnQQFriendsShareBtn);
+            UIUtil.RegisterButtonClick(m_View.GetUINodeBtn(UNN_ShareUIView.m_QZoneShareBtn), OnQZoneShareBtn);
+            UIUtil.RegisterButtonClick(m_View.GetUINodeBtn(UNN_ShareUIView.m_WeChatFriendsShareBtn), OnWeChatFriendsShareBtn);
+            UIUtil.RegisterButtonClick(m_View.GetUINodeBtn(UNN_ShareUIView.m_WeChatTimelineShareBtn), OnWeChatTimelineShareBtn);
+            UIUtil.RegisterButtonClick(m_View.GetUINodeBtn(UNN_ShareUIView.m_WeiboShareBtn), OnWeiboShareBtn);
+            UIUtil.RegisterButtonClick(m_View.GetUINodeBtn(UNN_ShareUIView.m_SavePhotoShareBtn), OnSavePhotoShareBtn);
             RegisterEventHandler((uint)EEvents.EventRefreshPhoto, OnRefreshedPhoto);
             RegisterEventHandler((uint)EEvents.EventWeiboShareSuccess, OnWeiboShareSuccess);
             RegisterEventHandler((uint)EEvents.EventWeiboShareFail, OnWeiboShareFail);
