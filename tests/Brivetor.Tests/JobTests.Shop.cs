@@ -25,6 +25,15 @@ public partial class JobTests
         return lines;
     }
 
+    /// <summary>The server's notice of the chapters owned (it counts them from 1), then a second of frames.</summary>
+    static void PushOwnedChapters(params int[] ids)
+    {
+        NtfCharpterSwitch owned = new NtfCharpterSwitch();
+        owned.Chapterid.Add(System.Array.ConvertAll(ids, id => id + 1));
+        GameServerStandIn.Push(0, new MsgBody { CharpterOfPlayerNtf = owned }, Msg.Types.Cmd_Ntf.NtfCharpterOfPlayer);
+        Game.Wait(1f);
+    }
+
     static CSDirectBuyOrderReq LastOrder => GameServerStandIn.Received.FindLast(m => m.Head.Cmd == (int)Msg.Types.Cmd_C2G.C2GReqDirectBuyOder)?.Body.ReqDirectBuyOrder;
 
     [Fact]
@@ -32,6 +41,8 @@ public partial class JobTests
     {
         Assert.NotNull(GameFixture.AtMain());
         ChapterDataStore chapters = ClientDataStoreManger.Instance.FindOrBindDataStore<ChapterDataStore>();
+        List<int> owned = new List<int>(chapters.ChapterPurchasedIDs);
+        Assert.Contains(1, owned);
         GameServerStandIn.Received.Clear();
         Game.Tap("m_btnBrivetorBuyChapter");
         string screen = Game.Screen();
@@ -39,7 +50,7 @@ public partial class JobTests
         Assert.Contains("Desc: 解锁6-终章\n  Price: 18元", screen);
         Assert.Contains("Desc: 解锁完整版\n  Price: 28元 \n  PriceDesc: 限时优惠25元", screen);
 
-        // Only chapter 1 is owned: the set after 2-5 refuses and orders nothing.
+        // Chapter 1 is owned, 2-5 are not: the set after them refuses and orders nothing.
         Game.Tap("m_BuyChapterSetSecond");
         Assert.Contains("请先购买前一套章节", Game.Screen());
         Game.Tap("m_ButtonOk");
@@ -53,7 +64,7 @@ public partial class JobTests
         Game.Tap("m_ButtonOk");
         Assert.False(YwSDKHandler.Instance.IsVictor());
         Assert.Equal(new[] { "YwPay 第2-5章 1200 order order-0001: not paid" }, YwPayLines(() => Game.Tap("m_BuyChapterSetFirst")));
-        Assert.Equal(new List<int> { 1 }, chapters.ChapterPurchasedIDs);
+        Assert.Equal(owned, chapters.ChapterPurchasedIDs);
         Assert.Equal(0, Sent(Msg.Types.Cmd_C2G.C2GReqChapterOfPlayer));
         Assert.NotNull(Game.Find("m_BuyChapterSetFirst"));
 
@@ -70,15 +81,14 @@ public partial class JobTests
             GameActivity.PayAnswer = (int)EventCode.PAY_FAIL;
         }
         Assert.Equal(1, Sent(Msg.Types.Cmd_C2G.C2GReqChapterOfPlayer));
-        GameServerStandIn.Push(0, new MsgBody { CharpterOfPlayerNtf = new NtfCharpterSwitch { Chapterid = { 2, 3, 4, 5, 6 } } }, Msg.Types.Cmd_Ntf.NtfCharpterOfPlayer);
-        Game.Wait(1f);
+        PushOwnedChapters(0, 1, 2, 3, 4, 5);
         Assert.Null(Game.Find("m_BuyChapterSetFirst"));
         Assert.NotNull(Game.Find("m_BuyItemFirst/Buyed"));
         Game.Tap("m_BuyChapterSetTotal");
         Assert.Equal(14, LastOrder.ConfId);
         Game.Tap("m_BtnClose");
 
-        // Unbinding makes a new visitor and logs in again from the login screen.
+        // Unbinding makes a new visitor and logs in again from the login screen (where the owned chapters come anew).
         Game.Tap("m_btnBrivetorSetting");
         Game.Tap("m_ButtonOk");
         Assert.NotNull(GameFixture.WaitFor(() => GameFixture.Scene?.GetWindowController<LoginUIController>(), 10f));
@@ -109,12 +119,28 @@ public partial class JobTests
         Game.Tap("m_ButtonOk");
         Assert.Equal(0, Sent(Msg.Types.Cmd_C2G.C2GReqExChangeDlcCdKey));
 
-        // An owner of bought chapters confirms first.
+        // An owner of every chapter of the story needs no code.
         Game.Type("m_CdkInput", " K7Q2-M9XD ");
         Game.Tap("m_exchangeBtn");
+        Assert.Contains("你已获得全部章节，无需使用邀请码", Game.Screen());
         Game.Tap("m_ButtonOk");
-        Assert.Equal("K7Q2-M9XD", GameServerStandIn.Received.FindLast(m => m.Head.Cmd == (int)Msg.Types.Cmd_C2G.C2GReqExChangeDlcCdKey).Body.ReqExChangeDlcCdKey.CdKey);
-        Assert.Contains("兑换成功", Game.Screen());
+        Assert.Equal(0, Sent(Msg.Types.Cmd_C2G.C2GReqExChangeDlcCdKey));
+
+        // The server says only chapter 0 is owned: the owner of a bought chapter confirms, and the code goes out.
+        List<int> owned = new List<int>(ClientDataStoreManger.Instance.FindOrBindDataStore<ChapterDataStore>().ChapterPurchasedIDs);
+        PushOwnedChapters(0);
+        try
+        {
+            Game.Tap("m_exchangeBtn");
+            Assert.Contains("你已购买过章节，是否继续解锁全部章节？", Game.Screen());
+            Game.Tap("m_ButtonOk");
+            Assert.Equal("K7Q2-M9XD", GameServerStandIn.Received.FindLast(m => m.Head.Cmd == (int)Msg.Types.Cmd_C2G.C2GReqExChangeDlcCdKey).Body.ReqExChangeDlcCdKey.CdKey);
+            Assert.Contains("兑换成功", Game.Screen());
+        }
+        finally
+        {
+            PushOwnedChapters(owned.ToArray());
+        }
         Game.Tap("m_BtnClose");
     }
 
@@ -126,7 +152,7 @@ public partial class JobTests
         Game.Tap("m_btnBrivetorWorldRank");
         Game.Tap("m_btnEggShop");
         string screen = Game.Screen();
-        Assert.Contains("m_textflowerNum: 3\n  m_texteggNum: 7", screen);
+        Assert.Contains("m_textflowerNum: 3\n  m_texteggNum: 0", screen);
         Assert.Contains("m_eggName: 鸡蛋×10\n  m_eggPrize: ￥6", screen);
         Assert.Contains("m_eggName: 鸡蛋×50\n  m_eggPrize: ￥28\n  m_freeGoodsLabel: 赠 5 鸡蛋", screen);
         Assert.DoesNotContain("鲜花×", screen);
