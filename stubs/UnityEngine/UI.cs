@@ -144,13 +144,37 @@ namespace UnityEngine.UI
     {
         public class ToggleEvent : UnityEvent<bool> { }
         public ToggleEvent onValueChanged = new ToggleEvent();
-        bool m_isOn;
-        public bool isOn { get { return m_isOn; } set { if (m_isOn == value) return; m_isOn = value; onValueChanged.Invoke(value); } }
+        public ToggleGroup group;
+        [SerializeField] bool m_IsOn;
+        // In a group, turning one on turns the others off, and one stays on unless the group allows none.
+        public bool isOn
+        {
+            get { return m_IsOn; }
+            set
+            {
+                bool was = m_IsOn;
+                m_IsOn = value;
+                if (group != null && group.isActiveAndEnabled && IsActive() && (m_IsOn || !group.allowSwitchOff && !group.AnyOtherOn(this)))
+                {
+                    m_IsOn = true;
+                    group.NotifyToggleOn(this);
+                }
+                if (was != m_IsOn) onValueChanged.Invoke(m_IsOn);
+            }
+        }
         public virtual void OnPointerClick(PointerEventData eventData)
         {
             if (IsActive() && interactable) isOn = !isOn;
         }
         public virtual void OnSubmit(BaseEventData eventData) { OnPointerClick(null); }
+    }
+
+    public class ToggleGroup : UIBehaviour
+    {
+        public bool allowSwitchOff;
+        Toggle[] Members() { return System.Array.FindAll(transform.root.GetComponentsInChildren<Toggle>(true), t => t.group == this); }
+        internal bool AnyOtherOn(Toggle toggle) { return System.Array.Exists(Members(), t => t != toggle && t.isOn); }
+        internal void NotifyToggleOn(Toggle toggle) { foreach (Toggle t in Members()) if (t != toggle) t.isOn = false; }
     }
 
     public class Slider : Selectable
