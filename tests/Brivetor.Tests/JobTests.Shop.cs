@@ -101,9 +101,6 @@ public partial class JobTests
         Assert.NotNull(GameFixture.AtMain());
         GameServerStandIn.Received.Clear();
         Game.Tap("m_btnBrivetorBuyChapter");
-        // The codes are asked for when the list is over two seconds old on the server's clock, which the sample login
-        // reply (no server time) starts at 0 on logging in.
-        Game.Wait(2f);
         Game.Tap("m_giveTitle");
         Assert.Equal(1, Sent(Msg.Types.Cmd_C2G.C2GReqGetDlcCdKey));
         string screen = Game.Screen();
