@@ -93,7 +93,7 @@ public partial class JobTests
     }
 
     [Fact]
-    public void J29_TheEditorBuildsAChaptersNodesAndLinesRefreshesAndChecksThem()
+    public async System.Threading.Tasks.Task J29_TheEditorBuildsAChaptersNodesAndLinesRefreshesAndChecksThem()
     {
         // The editor is a scene of its own and a process holds one game: it runs in a start of its own.
         ProcessStartInfo start = new ProcessStartInfo("dotnet", "example.dll StoryLineEditor")
@@ -117,7 +117,7 @@ public partial class JobTests
             {
                 Assert.Contains("Title: " + title, screens[0]);
             }
-            Assert.DoesNotContain("[Exception]", errors.Result);
+            Assert.DoesNotContain("[Exception]", await errors);
             // Locked, the small node shows its other face; big nodes keep theirs.
             Assert.DoesNotContain("Title: 暴露", screens[1]);
             Assert.Contains("Title: 接头", screens[1]);
