@@ -52,11 +52,13 @@ namespace brivetor
         public void RegisterDelegates()
         {
             UIUtil.RegisterButtonClick(GiveFlowerBtn, OnGiveBtnClicked, SoundTags.NormalButton_Press);
+            UIUtil.RegisterButtonClick(HeadIcon.gameObject, OnHeadIconClicked, SoundTags.NormalButton_Press);
         }
 
         public void UnRegisterDelegates()
         {
             UIUtil.RemoveButtonListener(GiveFlowerBtn);
+            UIUtil.RemoveButtonListener(HeadIcon.gameObject);
         }
 
         public void OnGiveBtnClicked(GameObject go)
@@ -81,9 +83,6 @@ namespace brivetor
             sendItemUIController.SetParas(new SendItemParam(type, m_actorConf.Id, EnterSendType.Rank));
         }
 
-        /// <summary>
-        /// This handler is not registered by RegisterDelegates in this class.
-        /// </summary>
         public void OnHeadIconClicked(GameObject go)
         {
             if (m_actorConf == null)

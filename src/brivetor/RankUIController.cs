@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Deploy;
 using PkgRes;
 
@@ -37,6 +38,7 @@ namespace brivetor
             base.RegisterDelegates();
             RegisterEventHandler(450, OnRankRefresh);
             RegisterEventHandler(453, OnRankRefresh);
+            RegisterEventHandler(ClienteventType.QuestUpdate, OnRankRefresh);
         }
 
         protected override void UnRegisterDelegates()
@@ -44,13 +46,37 @@ namespace brivetor
             base.UnRegisterDelegates();
             UnRegisterEventHandler(450, OnRankRefresh);
             UnRegisterEventHandler(453, OnRankRefresh);
+            UnRegisterEventHandler(ClienteventType.QuestUpdate, OnRankRefresh);
         }
 
         public override void OnShow()
         {
             base.OnShow();
+            ClientDataStoreManger.Instance.FindOrBindDataStore<GameRankDataStore>().PassTodayRemoveList();
             ClientDataStoreManger.Instance.FindOrBindDataStore<GameRankDataStore>().RequestPageChapterRanklist(CommonProto.RankType.FriendsExploration, 1, null);
             RefreshRankList();
+        }
+
+        protected override string CurSelectButtonName
+        {
+            get { return "OneSend"; }
+        }
+
+        //焦点在列表最后一行或自己一行时向下翻，拉取下一页
+        public override void RemoteCommand(RemoteControlData controlData)
+        {
+            base.RemoteCommand(controlData);
+            GameObject selected = EventSystem.current.currentSelectedGameObject;
+            RankUIListItem item = selected != null ? selected.GetComponentInParent<RankUIListItem>() : null;
+            if (controlData.Event == RemoteKeyEvent.Down && item != null)
+            {
+                int index = listItems.IndexOf(item);
+                if (index < 0 || index == listItems.FindLastIndex(row => row.gameObject.activeSelf))
+                {
+                    GameRankDataStore rankDS = ClientDataStoreManger.Instance.FindOrBindDataStore<GameRankDataStore>();
+                    rankDS.RequestPageRankList(CommonProto.RankType.FriendsExploration, rankDS.GetNtfExplorationRankLists().Count + 1);
+                }
+            }
         }
 
         private void OnRankRefresh(BaseEventMsg msg)
