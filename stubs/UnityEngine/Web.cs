@@ -1,6 +1,7 @@
 // Stands in for the Unity engine: WWW and UnityWebRequest. Local paths and file:// URLs complete at once. There is no
 // network: an http(s) URL is read from the folder the setting BRIVETOR_WEB names (<host>/<path> under it), with the
-// headers a server sends; without the setting or the file it fails at once as offline.
+// headers a server sends (an image's type from its extension); without the setting or the file it fails at once as
+// offline.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -40,7 +41,8 @@ namespace UnityEngine
                 {
                     headers["STATUS"] = "HTTP/1.1 200 OK";
                     headers["CONTENT-LENGTH"] = b.Length.ToString();
-                    headers["CONTENT-TYPE"] = "application/octet-stream";
+                    string ext = Path.GetExtension(path).ToLowerInvariant();
+                    headers["CONTENT-TYPE"] = ext == ".png" ? "image/png" : ext == ".jpg" || ext == ".jpeg" ? "image/jpeg" : "application/octet-stream";
                 }
                 return b;
             }
