@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using brivetor;
+using UnityEngine;
+using Xunit;
+
+public partial class JobTests
+{
+    /// <summary>
+    /// Runs the test with the server answering from folder (under the repository), which it counts from here on;
+    /// with login, after logging in afresh. Sets the replies folder back.
+    /// </summary>
+    static void WithRankReplies(string folder, bool login, Action test)
+    {
+        string before = Environment.GetEnvironmentVariable("BRIVETOR_SERVER_REPLIES");
+        if (login && GameFixture.Scene?.GetWindowController<LoginUIController>() == null)
+        {
+            GameNetHandler.Instance.NetWorkChannel.Logout();
+            GameFixture.WaitFor(() => GameFixture.Scene?.GetWindowController<LoginUIController>(), 10f);
+        }
+        while (Game.Tap("m_ButtonOk"))
+        {
+        }
+        Environment.SetEnvironmentVariable("BRIVETOR_SERVER_REPLIES", Path.GetFullPath(Path.Combine(Application.dataPath, "..", folder)));
+        try
+        {
+            Assert.NotNull(GameFixture.AtMain());
+            test();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("BRIVETOR_SERVER_REPLIES", before);
+        }
+    }
+
+    static GameRankDataStore Ranks => ClientDataStoreManger.Instance.FindOrBindDataStore<GameRankDataStore>();
+    static MailDataStore Mails => ClientDataStoreManger.Instance.FindOrBindDataStore<MailDataStore>();
+
+    [Fact]
+    public void J06_MainScreenHasTheNickTheFriendsStripAndTheFriendsMails()
+    {
+        WithRankReplies("example/replies", true, () =>
+        {
+            // The server's nickname answer (27) keeps a name; the strip shows two friends and the player.
+            Assert.Equal("游客", ClientDataStoreManger.Instance.FindOrBindDataStore<PlayerDataStore>().NickName);
+            Assert.NotNull(Game.Find("m_NoItem_3"));
+            Assert.Single(Mails.JudgeRecvRewardMailByOpenid("friend-a"));
+            Assert.Single(Mails.JudgeRecvRewardMailByOpenid("friend-b"));
+        });
+    }
+
+    [Fact]
+    public void J20_FriendsRankSendsCollectsPagesAndInvites()
+    {
+        WithRankReplies("example/replies", true, () =>
+        {
+            Game.Tap("m_btnRankMask");
+            string screen = Game.Screen();
+            Assert.Contains("Name: 阿杰", screen);
+            Assert.Contains("Name: 小雨", screen);
+            // The one-tap buttons stand on the player's own row only.
+            Assert.Equal(2, screen.Split("button OneSend").Length);
+
+            // The last row's send and collect: the tip of row 41, the coins of the mail.
+            Game.Tap("AddCoin");
+            Assert.Contains("m_RightText: 赠送成功", Game.Screen());
+            Assert.True(Ranks.IsSendedFriendCoins("friend-b"));
+            Game.Tap("GetGift");
+            Assert.Null(Mails.JudgeRecvRewardMailByOpenid("friend-b"));
+            Assert.Equal(530, ClientDataStoreManger.Instance.FindOrBindDataStore<PlayerDataStore>().PlayerGoldCoin);
+
+            // Down past the last row asks for the second page.
+            Game.Key(KeyCode.DownArrow);
+            Game.Wait(2f);
+            Assert.Contains("Name: 老周", Game.Screen());
+
+            Game.Tap("Invite");
+            Assert.True(GameFixture.Scene.GetWindowController<ShareUIController>()?.IsActive);
+            Game.Key(KeyCode.Escape);
+            Game.Key(KeyCode.Escape);
+            Assert.DoesNotContain("[RankUIView", Game.Screen());
+        });
+    }
+
+    [Fact]
+    public void J21_WorldRankShowsItsTabsAndAnActorsCover()
+    {
+        string web = Environment.GetEnvironmentVariable("BRIVETOR_WEB");
+        Environment.SetEnvironmentVariable("BRIVETOR_WEB", Path.Combine(Application.dataPath, "..", "example", "web"));
+        try
+        {
+            WithRankReplies("tests/Brivetor.Tests/RankReplies/World", false, () =>
+            {
+                Game.Tap("m_btnBrivetorWorldRank");
+                string screen = Game.Screen();
+                Assert.Contains("Nick: 风起", screen);
+                Assert.Contains("Progress: 74.20%", screen);
+                Game.Tap("m_btnFlower");
+                screen = Game.Screen();
+                Assert.Contains("Nick: 青柠", screen);
+                Assert.Contains("Nick: 苏青\n  Count: 150", screen);
+                Game.Tap("m_btnEgg");
+                screen = Game.Screen();
+                Assert.Contains("Nick: 小满", screen);
+                Assert.Contains("Nick: 苏青\n  Count: 88", screen);
+
+                // The actor's head opens the cover, its image read from the web.
+                Game.Tap("Head");
+                Assert.True(GameFixture.Scene.GetWindowController<ActorCoverUIController>()?.IsActive);
+                Assert.NotNull(Game.Find("m_ActorImg"));
+                Game.Key(KeyCode.Escape);
+                Game.Key(KeyCode.Escape);
+                Assert.DoesNotContain("[WorldRankUIView", Game.Screen());
+            });
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("BRIVETOR_WEB", web);
+        }
+    }
+}
