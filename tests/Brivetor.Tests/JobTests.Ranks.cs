@@ -7,30 +7,17 @@ using Xunit;
 public partial class JobTests
 {
     /// <summary>
-    /// Runs the test with the server answering from folder (under the repository), which it counts from here on;
-    /// with login, after logging in afresh. Sets the replies folder back.
+    /// A fresh login with the server answering from the start's sample replies (example/replies), named by another
+    /// path than the default so that they are counted from this login.
     /// </summary>
-    static void WithRankReplies(string folder, bool login, Action test)
+    static void WithSampleReplies(Action test)
     {
-        string before = Environment.GetEnvironmentVariable("BRIVETOR_SERVER_REPLIES");
-        if (login && GameFixture.Scene?.GetWindowController<LoginUIController>() == null)
-        {
-            GameNetHandler.Instance.NetWorkChannel.Logout();
-            GameFixture.WaitFor(() => GameFixture.Scene?.GetWindowController<LoginUIController>(), 10f);
-        }
-        while (Game.Tap("m_ButtonOk"))
-        {
-        }
-        Environment.SetEnvironmentVariable("BRIVETOR_SERVER_REPLIES", Path.GetFullPath(Path.Combine(Application.dataPath, "..", folder)));
-        try
+        AtLogin();
+        WithReplies(Path.Combine("..", "..", "..", "example", "replies"), () =>
         {
             Assert.NotNull(GameFixture.AtMain());
             test();
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("BRIVETOR_SERVER_REPLIES", before);
-        }
+        });
     }
 
     static GameRankDataStore Ranks => ClientDataStoreManger.Instance.FindOrBindDataStore<GameRankDataStore>();
@@ -39,7 +26,7 @@ public partial class JobTests
     [Fact]
     public void J06_MainScreenHasTheNickTheFriendsStripAndTheFriendsMails()
     {
-        WithRankReplies("example/replies", true, () =>
+        WithSampleReplies(() =>
         {
             // The server's nickname answer (27) keeps a name; the strip shows two friends and the player.
             Assert.Equal("游客", ClientDataStoreManger.Instance.FindOrBindDataStore<PlayerDataStore>().NickName);
@@ -52,7 +39,7 @@ public partial class JobTests
     [Fact]
     public void J20_FriendsRankSendsCollectsPagesAndInvites()
     {
-        WithRankReplies("example/replies", true, () =>
+        WithSampleReplies(() =>
         {
             Game.Tap("m_btnRankMask");
             string screen = Game.Screen();
@@ -89,12 +76,18 @@ public partial class JobTests
         Environment.SetEnvironmentVariable("BRIVETOR_WEB", Path.Combine(Application.dataPath, "..", "example", "web"));
         try
         {
-            WithRankReplies("tests/Brivetor.Tests/RankReplies/World", false, () =>
+            Assert.NotNull(GameFixture.AtMain());
+            WithReplies("WorldRank", () =>
             {
                 Game.Tap("m_btnBrivetorWorldRank");
                 string screen = Game.Screen();
                 Assert.Contains("Nick: 风起", screen);
                 Assert.Contains("Progress: 74.20%", screen);
+                // The day's ranking shows progress only: the other layout hides with its texts.
+                Game.Tap("m_dayExplor");
+                screen = Game.Screen();
+                Assert.Contains("Progress2: 6.20%", screen);
+                Assert.DoesNotContain("Flower:", screen);
                 Game.Tap("m_btnFlower");
                 screen = Game.Screen();
                 Assert.Contains("Nick: 青柠", screen);
