@@ -20,6 +20,18 @@ public partial class JobTests
         });
     }
 
+    /// <summary>Taps the node and finds each text on the screen, which it returns.</summary>
+    static string TapAndSee(string node, params string[] texts)
+    {
+        Game.Tap(node);
+        string screen = Game.Screen();
+        foreach (string text in texts)
+        {
+            Assert.Contains(text, screen);
+        }
+        return screen;
+    }
+
     static GameRankDataStore Ranks => ClientDataStoreManger.Instance.FindOrBindDataStore<GameRankDataStore>();
     static MailDataStore Mails => ClientDataStoreManger.Instance.FindOrBindDataStore<MailDataStore>();
 
@@ -41,16 +53,12 @@ public partial class JobTests
     {
         WithSampleReplies(() =>
         {
-            Game.Tap("m_btnRankMask");
-            string screen = Game.Screen();
-            Assert.Contains("Name: 阿杰", screen);
-            Assert.Contains("Name: 小雨", screen);
+            string screen = TapAndSee("m_btnRankMask", "Name: 阿杰", "Name: 小雨");
             // The one-tap buttons stand on the player's own row only.
             Assert.Equal(2, screen.Split("button OneSend").Length);
 
             // The last row's send and collect: the tip of row 41, the coins of the mail.
-            Game.Tap("AddCoin");
-            Assert.Contains("m_RightText: 赠送成功", Game.Screen());
+            TapAndSee("AddCoin", "m_RightText: 赠送成功");
             Assert.True(Ranks.IsSendedFriendCoins("friend-b"));
             Game.Tap("GetGift");
             Assert.Null(Mails.JudgeRecvRewardMailByOpenid("friend-b"));
@@ -79,23 +87,11 @@ public partial class JobTests
             Assert.NotNull(GameFixture.AtMain());
             WithReplies("WorldRank", () =>
             {
-                Game.Tap("m_btnBrivetorWorldRank");
-                string screen = Game.Screen();
-                Assert.Contains("Nick: 风起", screen);
-                Assert.Contains("Progress: 74.20%", screen);
+                TapAndSee("m_btnBrivetorWorldRank", "Nick: 风起", "Progress: 74.20%");
                 // The day's ranking shows progress only: the other layout hides with its texts.
-                Game.Tap("m_dayExplor");
-                screen = Game.Screen();
-                Assert.Contains("Progress2: 6.20%", screen);
-                Assert.DoesNotContain("Flower:", screen);
-                Game.Tap("m_btnFlower");
-                screen = Game.Screen();
-                Assert.Contains("Nick: 青柠", screen);
-                Assert.Contains("Nick: 苏青\n  Count: 150", screen);
-                Game.Tap("m_btnEgg");
-                screen = Game.Screen();
-                Assert.Contains("Nick: 小满", screen);
-                Assert.Contains("Nick: 苏青\n  Count: 88", screen);
+                Assert.DoesNotContain("Flower:", TapAndSee("m_dayExplor", "Progress2: 6.20%"));
+                TapAndSee("m_btnFlower", "Nick: 青柠", "Nick: 苏青\n  Count: 150");
+                TapAndSee("m_btnEgg", "Nick: 小满", "Nick: 苏青\n  Count: 88");
 
                 // The actor's head opens the cover, its image read from the web.
                 Game.Tap("Head");
