@@ -14,9 +14,7 @@ public partial class JobTests
     static void WithNotesPlayer(Action test)
     {
         AtLogin();
-        string web = Environment.GetEnvironmentVariable("BRIVETOR_WEB");
-        Environment.SetEnvironmentVariable("BRIVETOR_WEB", Path.Combine(Application.dataPath, "..", "tests", "Brivetor.Tests", "Web"));
-        WithReplies("Notes", () =>
+        WithSetting("BRIVETOR_WEB", Path.Combine(Application.dataPath, "..", "tests", "Brivetor.Tests", "Web"), () => WithReplies("Notes", () =>
         {
             try
             {
@@ -28,10 +26,9 @@ public partial class JobTests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("BRIVETOR_WEB", web);
                 AtLogin();
             }
-        });
+        }));
     }
 
     static void ShareTheAchievement()

@@ -12,16 +12,7 @@ public partial class JobTests
     /// <summary>Runs the test with the server answering from tests/Brivetor.Tests/ServerReplies/name.</summary>
     static void WithReplies(string name, Action test)
     {
-        string before = Environment.GetEnvironmentVariable("BRIVETOR_SERVER_REPLIES");
-        Environment.SetEnvironmentVariable("BRIVETOR_SERVER_REPLIES", Path.Combine(Application.dataPath, "..", "tests", "Brivetor.Tests", "ServerReplies", name));
-        try
-        {
-            test();
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("BRIVETOR_SERVER_REPLIES", before);
-        }
+        WithSetting("BRIVETOR_SERVER_REPLIES", Path.Combine(Application.dataPath, "..", "tests", "Brivetor.Tests", "ServerReplies", name), test);
     }
 
     /// <summary>The login screen with no box open, logging out first where the game is logged in.</summary>
