@@ -1,5 +1,5 @@
 // Stands in for part of the Unity engine: UnityEngine.Events (UnityAction delegates, UnityEvent listener lists and the
-// calls a view sets on an event: a method of an object in the view, given the event's value).
+// calls a view sets on a one-value event: a method of an object in the view, given the event's value).
 using System.Collections.Generic;
 namespace UnityEngine.Events
 {
@@ -10,25 +10,18 @@ namespace UnityEngine.Events
     {
         public Object m_Target;
         public string m_MethodName;
-        internal void Invoke(object[] args)
+        internal void Invoke(object arg)
         {
-            if (!m_Target) return;
-            System.Type[] types = System.Array.ConvertAll(args, a => a.GetType());
-            m_Target.GetType().GetMethod(m_MethodName, types)?.Invoke(m_Target, args);
+            if (m_Target) m_Target.GetType().GetMethod(m_MethodName, new[] { arg.GetType() })?.Invoke(m_Target, new[] { arg });
         }
     }
 
     public class UnityEvent
     {
-        [SerializeField] List<PersistentCall> m_PersistentCalls = new List<PersistentCall>();
         readonly List<UnityAction> calls = new List<UnityAction>();
         public void AddListener(UnityAction call) { calls.Add(call); }
         // Listeners added while it runs count from the next Invoke.
-        public void Invoke()
-        {
-            foreach (PersistentCall p in m_PersistentCalls) p.Invoke(new object[0]);
-            foreach (UnityAction c in calls.ToArray()) c();
-        }
+        public void Invoke() { foreach (UnityAction c in calls.ToArray()) c(); }
     }
 
     public abstract class UnityEvent<T0>
@@ -41,7 +34,7 @@ namespace UnityEngine.Events
         // Listeners added or removed while it runs count from the next Invoke.
         public void Invoke(T0 arg0)
         {
-            foreach (PersistentCall p in m_PersistentCalls) p.Invoke(new object[] { arg0 });
+            foreach (PersistentCall p in m_PersistentCalls) p.Invoke(arg0);
             foreach (UnityAction<T0> c in calls.ToArray()) c(arg0);
         }
     }
