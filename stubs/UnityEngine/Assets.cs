@@ -42,13 +42,17 @@ namespace UnityEngine
         public void Apply() { }
         public void Compress(bool highQuality) { }
         public void LoadRawTextureData(byte[] data) { }
-        // Takes the size of a PNG (its pixels are not decoded); false for other data.
+        // Decodes a PNG or JPG into its pixels (Unity's rows run from the bottom); false for other data.
         public bool LoadImage(byte[] data)
         {
-            if (data == null || data.Length < 24 || data[1] != 'P' || data[2] != 'N' || data[3] != 'G') return false;
-            width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
-            height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
-            px = null;
+            StbImageSharp.ImageResult img;
+            try { img = StbImageSharp.ImageResult.FromMemory(data, StbImageSharp.ColorComponents.RedGreenBlueAlpha); }
+            catch (System.Exception) { return false; }
+            width = img.Width;
+            height = img.Height;
+            px = new Color[width * height];
+            for (int i = 0; i < px.Length; i++)
+                px[(height - 1 - i / width) * width + i % width] = new Color32(img.Data[4 * i], img.Data[4 * i + 1], img.Data[4 * i + 2], img.Data[4 * i + 3]);
             return true;
         }
         public byte[] EncodeToPNG()

@@ -188,11 +188,13 @@ namespace UnityEngine.UI
             get { return m_value; }
             set { float v = Mathf.Clamp(value, minValue, maxValue); if (v == m_value) return; m_value = v; onValueChanged.Invoke(v); }
         }
-        // Left and right step the value by a tenth where no selectable lies that way.
+        // Left and right step the value by a tenth: as Unity's horizontal slider, automatic navigation keeps them for
+        // the slider; other modes step only where no selectable lies that way.
         public override void OnMove(AxisEventData eventData)
         {
             bool left = eventData.moveDir == MoveDirection.Left;
-            if ((left || eventData.moveDir == MoveDirection.Right) && IsActive() && IsInteractable() && FindSelectableOn(eventData.moveDir) == null)
+            if ((left || eventData.moveDir == MoveDirection.Right) && IsActive() && IsInteractable()
+                && (navigation.mode == Navigation.Mode.Automatic || FindSelectableOn(eventData.moveDir) == null))
                 value += (left ? -0.1f : 0.1f) * (maxValue - minValue);
             else base.OnMove(eventData);
         }

@@ -69,7 +69,8 @@ namespace UnityEngine
         public byte[] bytes { get { return m_bytes; } }
         public int size { get { return m_bytes.Length; } }
         public string text { get { return new System.Text.UTF8Encoding(false).GetString(m_bytes).TrimStart('\uFEFF'); } }
-        public Texture2D texture { get { return error != null ? null : m_tex ?? (m_tex = new Texture2D(2, 2)); } }
+        public Texture2D texture { get { return error != null ? null : m_tex ?? LoadTexture(); } }
+        Texture2D LoadTexture() { m_tex = new Texture2D(2, 2); m_tex.LoadImage(m_bytes); return m_tex; }
         public Texture2D textureNonReadable { get { return texture; } }
         public AssetBundle assetBundle { get { return null; } }
         public Dictionary<string, string> responseHeaders { get; } = new Dictionary<string, string>();

@@ -20,12 +20,13 @@ public class GameFixture
     public string ScreenAtBoot;
     public int BootErrors;
 
-    // A fresh device before any test runs: the first log line (LogSave) fixes the game's persistent folder
+    // A fresh device and storage folder before any test runs: the first log line (LogSave) fixes the game's persistent folder
     // (ResourcesMgr), and a rule test may write one before the game boots.
     [System.Runtime.CompilerServices.ModuleInitializer]
     internal static void FreshDevice()
     {
         Environment.SetEnvironmentVariable("BRIVETOR_PERSISTENT", Path.Combine(Path.GetTempPath(), "brivetor-tests-" + Guid.NewGuid().ToString("N")));
+        Environment.SetEnvironmentVariable("BRIVETOR_COS_FOLDER", Path.Combine(Path.GetTempPath(), "brivetor-cos-" + Guid.NewGuid().ToString("N")));
     }
 
     public GameFixture()

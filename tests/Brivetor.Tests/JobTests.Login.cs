@@ -4,6 +4,7 @@ using System.IO;
 using brivetor;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Xunit;
 
 public partial class JobTests
@@ -117,6 +118,13 @@ public partial class JobTests
         Game.Tap("m_toggleSound");
         Assert.False(SoundMgr.Instance.GetAudioSource().mute);
         Assert.Equal("True", PlayerPrefs.GetString("SoundToggle"));
+        // The remote's right arrow steps the brightness slider, and the player's brightness follows.
+        Slider light = Game.Find("m_sliderLgiht").GetComponent<Slider>();
+        float before = light.value;
+        Game.Tap("m_sliderLgiht");
+        Game.Key(KeyCode.RightArrow);
+        Assert.Equal(before + 0.1f, light.value, 3);
+        Assert.Equal(light.value, MedaiPlayerCtrl.inst.scrMedia.GetBrightness(), 3);
 
         List<string> urls = OpenedUrls(() => Game.Tap("m_btnLicence"));
         Assert.Equal(new[] { Utility.GetTextConfigStringByID(37) }, urls);

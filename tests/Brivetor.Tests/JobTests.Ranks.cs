@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using brivetor;
 using UnityEngine;
 using Xunit;
@@ -97,6 +98,11 @@ public partial class JobTests
                 Game.Tap("Head");
                 Assert.True(GameFixture.Scene.GetWindowController<ActorCoverUIController>()?.IsActive);
                 Assert.NotNull(Game.Find("m_ActorImg"));
+                // Saved, the cover is the served picture.
+                Game.Tap("m_LocalSave");
+                string saved = Directory.GetFiles(Path.Combine(Application.persistentDataPath, "SharePhoto")).Single();
+                string served = Path.Combine(Application.dataPath, "..", "example", "web", "cdn.example", "images", "rank", "actor_img_1.png");
+                Assert.Equal(StbImageSharp.ImageResult.FromMemory(File.ReadAllBytes(served)).Data, StbImageSharp.ImageResult.FromMemory(File.ReadAllBytes(saved)).Data);
                 Game.Key(KeyCode.Escape);
                 Game.Key(KeyCode.Escape);
                 Assert.DoesNotContain("[WorldRankUIView", Game.Screen());

@@ -2,10 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using brivetor;
-using CosServer;
 using Deploy;
 using GameServer;
 using UnityEngine;
@@ -46,31 +43,19 @@ public partial class JobTests
         GameFixture.AtMain();
         string logs = Path.Combine(Application.persistentDataPath, "WriteLog");
         File.WriteAllText(Path.Combine(logs, "brivetor_log_" + DateTime.Now.AddDays(-1).ToString("yyyyMMdd") + "_120000.txt"), "older\r\n");
-        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        string host = "127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        string storage = Path.Combine(Path.GetTempPath(), "brivetor-cos-" + Guid.NewGuid().ToString("N"));
-        Environment.SetEnvironmentVariable("BRIVETOR_COS_HOST", host);
-        try
-        {
-            CosServerStandIn.Start(host, storage);
-            Game.Show("m_DebugRoot");
-            Game.Tap("m_btnLog");
-            Assert.NotNull(Game.Find("Item_1"));
-            Assert.Null(Game.Find("Item_2"));
+        // The start runs the storage stand-in on this machine by default, keeping the files in the fixture's folder.
+        string storage = Environment.GetEnvironmentVariable("BRIVETOR_COS_FOLDER");
+        Game.Show("m_DebugRoot");
+        Game.Tap("m_btnLog");
+        Assert.NotNull(Game.Find("Item_1"));
+        Assert.Null(Game.Find("Item_2"));
 
-            string chosen = Game.Find("Item_1/Text").GetComponent<Text>().text;
-            Game.Click("Item_1");
-            Game.Tap("m_BtnUpload");
-            Assert.Contains("m_content: 上传完成", Game.Screen());
-            string arrived = Path.Combine(storage, "0", "YOUR_COS_BUCKET", "log", Login.CurOpenId, Path.GetFileName(chosen));
-            Assert.StartsWith(File.ReadAllText(arrived), File.ReadAllText(chosen));
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("BRIVETOR_COS_HOST", null);
-        }
+        string chosen = Game.Find("Item_1/Text").GetComponent<Text>().text;
+        Game.Click("Item_1");
+        Game.Tap("m_BtnUpload");
+        Assert.Contains("m_content: 上传完成", Game.Screen());
+        string arrived = Path.Combine(storage, "0", "YOUR_COS_BUCKET", "log", Login.CurOpenId, Path.GetFileName(chosen));
+        Assert.StartsWith(File.ReadAllText(arrived), File.ReadAllText(chosen));
         Game.Tap("m_ButtonOk");
         Game.Tap("m_BtnClose");
         Assert.Null(Game.Find("m_BtnUpload"));
@@ -104,6 +89,8 @@ public partial class JobTests
             RedirectStandardError = true,
         };
         start.Environment["BRIVETOR_PERSISTENT"] = Path.Combine(Path.GetTempPath(), "brivetor-editor-" + Guid.NewGuid().ToString("N"));
+        // This process's start holds the storage stand-in's port: the editor's start takes a port of its own.
+        start.Environment.Remove("BRIVETOR_COS_HOST");
         using (Process editor = Process.Start(start))
         {
             editor.StandardInput.Write("type m_InputField 0\ntap m_Create\ntap m_Update\ntap m_UpdatePrefab\ntap m_CheckData\ntap m_CheckPosPic\nscreen\ntap m_UpdateNodeState\nscreen\nquit\n");
