@@ -156,4 +156,22 @@ public partial class JobTests
             Game.Tap("m_ButtonOk");
         });
     }
+
+    [Fact]
+    public void J26_AShieldTheServerPushesHidesAViewsNodeWhenTheViewIsCreated()
+    {
+        Assert.NotNull(GameFixture.AtMain());
+        Game.Tap("m_btnBrivetorBuyChapter");
+        Assert.NotNull(Game.Find("m_giveTitle"));
+        Game.Tap("m_BtnClose");
+
+        ShieldModuleNtf shield = new ShieldModuleNtf();
+        shield.ShieldModuleList.Add(new ShieldModule { Index1 = (int)EAssetID.BuyChapterMessageBoxUIView, Index2 = "m_giveTitle" });
+        GameServerStandIn.Push(0, new MsgBody { ShieldModuleNtf = shield }, Msg.Types.Cmd_Ntf.NtfShieldModule);
+        Game.Wait(1f);
+        Game.Tap("m_btnBrivetorBuyChapter");
+        Assert.Null(Game.Find("m_giveTitle"));
+        Assert.NotNull(Game.Find("m_exchangeTitle"));
+        Game.Tap("m_BtnClose");
+    }
 }

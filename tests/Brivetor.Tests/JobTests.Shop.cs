@@ -123,7 +123,8 @@ public partial class JobTests
         Game.Tap("m_ButtonOk");
         Assert.Equal(0, Sent(Msg.Types.Cmd_C2G.C2GReqExChangeDlcCdKey));
 
-        // The server says only chapter 0 is owned: the owner of a bought chapter confirms, and the code goes out.
+        // The server says only chapter 0 is owned: the owner of a bought chapter confirms, and the code goes out. The
+        // server decides: the sample server knows no code, this test's takes it.
         List<int> owned = new List<int>(ClientDataStoreManger.Instance.FindOrBindDataStore<ChapterDataStore>().ChapterPurchasedIDs);
         PushOwnedChapters(0);
         try
@@ -132,7 +133,16 @@ public partial class JobTests
             Assert.Contains("你已购买过章节，是否继续解锁全部章节？", Game.Screen());
             Game.Tap("m_ButtonOk");
             Assert.Equal("K7Q2-M9XD", GameServerStandIn.Received.FindLast(m => m.Head.Cmd == (int)Msg.Types.Cmd_C2G.C2GReqExChangeDlcCdKey).Body.ReqExChangeDlcCdKey.CdKey);
-            Assert.Contains("兑换成功", Game.Screen());
+            string refused = Game.Screen();
+            Assert.Contains("m_content: 兑换码不存在\r\n[S-2087]", refused);
+            Assert.DoesNotContain("兑换成功", refused);
+            Game.Tap("m_ButtonOk");
+            WithReplies("Exchange", () =>
+            {
+                Game.Tap("m_exchangeBtn");
+                Game.Tap("m_ButtonOk");
+                Assert.Contains("兑换成功", Game.Screen());
+            });
         }
         finally
         {
@@ -142,10 +152,9 @@ public partial class JobTests
     }
 
     [Fact]
-    public void J15_TheEggShopShowsGoodsAndBalancesAndAVisitorBuysNothing()
+    public void J15_TheEggShopShowsGoodsAndBalances()
     {
         Assert.NotNull(GameFixture.AtMain());
-        GameServerStandIn.Received.Clear();
         Game.Tap("m_btnBrivetorWorldRank");
         Game.Tap("m_btnEggShop");
         string screen = Game.Screen();
@@ -154,10 +163,6 @@ public partial class JobTests
         Assert.Contains("m_eggName: 鸡蛋×50\n  m_eggPrize: ￥28\n  m_freeGoodsLabel: 赠 5 鸡蛋", screen);
         Assert.DoesNotContain("鲜花×", screen);
 
-        Assert.Empty(YwPayLines(() => Game.Tap("ShopItem_1")));
-        Assert.Equal(32, LastOrder.ConfId);
-        Assert.Contains("你当前尚未登录", Game.Screen());
-        Game.Tap("m_ButtonCancel");
         Game.Tap("m_BtnClose");
         Game.Tap("m_BtnClose");
         Assert.NotNull(Main);

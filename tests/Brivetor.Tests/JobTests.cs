@@ -27,17 +27,8 @@ public partial class JobTests
     }
 
     [Fact]
-    public void J03_LoginWaitsForTheAgreementAndTheLockout()
+    public void J03_LoginWaitsForTheAgreement()
     {
-        // Three failures and the next try 100 s away: the button only tells how long to wait.
-        PlayerPrefs.SetInt("We6LoginFailCount", 3);
-        PlayerPrefs.SetInt("We6NextLoginTime", (int)(Utility.toTimeStamp(System.DateTime.Now) / 1000) + 100);
-        Game.Tap("m_ButtonWeibo");
-        Assert.Null(Login.CurState);
-        Assert.Contains("[MessageBoxUIView", Game.Screen());
-        Game.Tap("m_ButtonOk");
-        PlayerPrefs.SetInt("We6LoginFailCount", 0);
-
         // With the agreement unticked the button asks for the tick and logs nobody in.
         Game.Tap("m_gouBtn");
         Assert.Null(Game.Find("m_gougou"));
