@@ -18,14 +18,15 @@ public static class Game
             Environment.SetEnvironmentVariable("BRIVETOR_SERVER_REPLIES", System.IO.Path.Combine(Application.dataPath, "..", "example", "replies"));
         }
         // The log upload's storage stand-in, when a setting points the upload host at this machine (by default, on a free port).
-        if (Environment.GetEnvironmentVariable("BRIVETOR_COS_HOST") == null)
+        string cosHost = Environment.GetEnvironmentVariable("BRIVETOR_COS_HOST");
+        if (cosHost == null)
         {
             System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             probe.Start();
-            Environment.SetEnvironmentVariable("BRIVETOR_COS_HOST", "127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port);
+            cosHost = "127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            Environment.SetEnvironmentVariable("BRIVETOR_COS_HOST", cosHost);
         }
-        string cosHost = Environment.GetEnvironmentVariable("BRIVETOR_COS_HOST");
         if (cosHost != null && (cosHost.StartsWith("127.0.0.1:") || cosHost.StartsWith("localhost:")))
         {
             CosServer.CosServerStandIn.Start(cosHost, Environment.GetEnvironmentVariable("BRIVETOR_COS_FOLDER") ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "brivetor-cos"));

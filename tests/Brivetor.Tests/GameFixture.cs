@@ -20,8 +20,8 @@ public class GameFixture
     public string ScreenAtBoot;
     public int BootErrors;
 
-    // A fresh device and storage folder before any test runs: the first log line (LogSave) fixes the game's persistent folder
-    // (ResourcesMgr), and a rule test may write one before the game boots.
+    // A fresh device and storage folder before any test runs: the first log line (LogSave) fixes the game's persistent
+    // folder (ResourcesMgr), and a rule test may write one before the game boots.
     [System.Runtime.CompilerServices.ModuleInitializer]
     internal static void FreshDevice()
     {

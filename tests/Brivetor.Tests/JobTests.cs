@@ -1,7 +1,6 @@
 using brivetor;
 using Deploy;
 using GameServer;
-using UnityEngine;
 using Xunit;
 
 [Collection("game")]
