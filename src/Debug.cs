@@ -29,16 +29,15 @@ public static class Debug
     public static void Log(object message)
     {
         UnityEngine.Debug.Log(message);
-        // A null message throws NullReferenceException here, after the console line has already
-        // printed.
-        LogWrite(message.ToString(), SLogCategory.Debug_log);
+        // A null message is saved as an empty string.
+        LogWrite(System.Convert.ToString(message), SLogCategory.Debug_log);
     }
 
     [System.Diagnostics.Conditional("UNITY_EDITOR"), System.Diagnostics.Conditional("NORMAL_LOG")]
     public static void Log(object message, Object context)
     {
         UnityEngine.Debug.Log(message, context);
-        LogWrite(message.ToString(), SLogCategory.Debug_log);
+        LogWrite(System.Convert.ToString(message), SLogCategory.Debug_log);
     }
 
     [System.Diagnostics.Conditional("UNITY_EDITOR"), System.Diagnostics.Conditional("NORMAL_LOG")]
@@ -80,28 +79,31 @@ public static class Debug
     [System.Diagnostics.Conditional("UNITY_EDITOR"), System.Diagnostics.Conditional("NORMAL_LOG"), System.Diagnostics.Conditional("ERROR_LOG")]
     public static void LogError(object message)
     {
+        UnityEngine.Debug.LogError(message);
         // The Error_log category makes LogWrite flush every saved line to disk on each call.
-        LogWrite(message.ToString(), SLogCategory.Error_log);
+        LogWrite(System.Convert.ToString(message), SLogCategory.Error_log);
     }
 
     [System.Diagnostics.Conditional("UNITY_EDITOR"), System.Diagnostics.Conditional("NORMAL_LOG"), System.Diagnostics.Conditional("ERROR_LOG")]
     public static void LogError(object message, Object context)
     {
-        LogWrite(message.ToString(), SLogCategory.Error_log);
+        UnityEngine.Debug.LogError(message, context);
+        LogWrite(System.Convert.ToString(message), SLogCategory.Error_log);
     }
 
     [System.Diagnostics.Conditional("UNITY_EDITOR"), System.Diagnostics.Conditional("NORMAL_LOG"), System.Diagnostics.Conditional("ERROR_LOG")]
     public static void LogWarning(object message)
     {
-        LogWrite(message.ToString(), SLogCategory.Warning_log);
+        UnityEngine.Debug.LogWarning(message);
+        LogWrite(System.Convert.ToString(message), SLogCategory.Warning_log);
     }
 
     [System.Diagnostics.Conditional("UNITY_EDITOR"), System.Diagnostics.Conditional("NORMAL_LOG")]
     public static void LogWarning(object message, Object context)
     {
 
-        UnityEngine.Debug.LogWarning(message.ToString(), context);
-        LogWrite(message.ToString(), SLogCategory.Warning_log);
+        UnityEngine.Debug.LogWarning(message, context);
+        LogWrite(System.Convert.ToString(message), SLogCategory.Warning_log);
     }
 
     [System.Diagnostics.Conditional("UNITY_EDITOR"), System.Diagnostics.Conditional("NORMAL_LOG"), System.Diagnostics.Conditional("ERROR_LOG")]

@@ -31,11 +31,12 @@ public class GameFixture
 
     public GameFixture()
     {
+        int before = EngineHost.ErrorCount;
         Game.Start();
         LoginAtBoot = WaitFor(() => Scene?.GetWindowController<LoginUIController>(), 20f);
         LoginShownAtBoot = LoginAtBoot != null && LoginAtBoot.IsActive;
         ScreenAtBoot = Game.Screen();
-        BootErrors = EngineHost.ErrorCount;
+        BootErrors = EngineHost.ErrorCount - before;
     }
 
     public static UIScene Scene => GUIManager.Instance?.UISceneObject;
