@@ -938,7 +938,9 @@ namespace Deploy
         CurPlayChapter = other.CurPlayChapter;
       }
       // Keys already present are overwritten by the other's values; the rest are added.
-      mapCurPath_.Add(other.mapCurPath_);
+      foreach (var entry in other.mapCurPath_) {
+        mapCurPath_[entry.Key] = entry.Value;
+      }
     }
 
     /// <summary>
