@@ -59,6 +59,7 @@ public class EventCodeMaker
 
 		name = name.Replace("[", "<");
 		name = name.Replace("]", ">");
+		name = name.Replace("<>", "[]");
 
         return name;
     }
