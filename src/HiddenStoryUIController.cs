@@ -47,6 +47,7 @@ public class HiddenStoryUIController : BasePopupWindowController
     {
         cellData = ClientDataStoreManger.Instance.FindOrBindDataStore<NoteDataStore>().GetHiddenStoryDataList(personId);
         
+        context.SelectedIndex = 0;
         scrollView.UpdateData(cellData, context);
         scrollView.UpdateSelection(context.SelectedIndex);
         
