@@ -35,7 +35,7 @@ public class LogToUI:MonoBehaviour
         {
             System.IO.Directory.CreateDirectory(logDir);
         }
-        // Each .txt name must be a plain integer, such as 7.txt, or int.Parse throws. The new file
+        // Only .txt names that are plain integers, such as 7.txt, are counted. The new file
         // takes the highest number plus one.
         string[] files = System.IO.Directory.GetFiles(logDir);
         int max = 0;
@@ -48,7 +48,11 @@ public class LogToUI:MonoBehaviour
                 int index = file.LastIndexOf("/");
                 int lastPoint = file.LastIndexOf(".");
                 string temp = file.Substring(index + 1, lastPoint - index - 1);
-                int num = int.Parse(temp);
+                int num;
+                if (!int.TryParse(temp, out num))
+                {
+                    continue;
+                }
                 if (num > max)
                 {
                     max = num;
@@ -80,7 +84,11 @@ public class LogToUI:MonoBehaviour
 				int index = file.LastIndexOf("/");
 				int lastPoint = file.LastIndexOf(".");
 				string temp = file.Substring(index + 1, lastPoint - index - 1);
-				int num = int.Parse(temp);
+				int num;
+				if (!int.TryParse(temp, out num))
+				{
+					continue;
+				}
 				indexs.Add(num);
 			}
 		}
