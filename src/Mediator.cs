@@ -106,6 +106,10 @@ public class Mediator
             catch (Exception ex)
             {
                 Debug.LogError("DeSerializerObject Erro:" + ex.ToString());
+                stream.Dispose();
+                if (System.IO.File.Exists(path))
+                    System.IO.File.Delete(path);
+                throw;
             }
         }
     }
