@@ -137,7 +137,7 @@ public class MyMaskEffect : MonoBehaviour
                 float percent1 = 0, percent2 = 0;
                 if (itemLeft < mLeft)
                 {
-                    percent1 = 0;
+                    percent1 = 1;
                     float inRect = mLeft - itemLeft;
                     if (inRect < effectWidth)
                     {
@@ -180,6 +180,7 @@ public class MyMaskEffect : MonoBehaviour
                 }
                 else if (itemRight > mRight)
                 {
+                    percent2 = 1;
                     float inRect = itemRight - mRight;
                     if (inRect < effectWidth)
                     {
