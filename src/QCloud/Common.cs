@@ -77,15 +77,15 @@ namespace QCloud {
 	}
 	public static class Extension {
 		/// <summary>
-		/// Returns milliseconds since 1970-01-01. The epoch is converted to local time so that
-		/// subtracting the local Now gives the UTC-based count.
+		/// Returns milliseconds since 1970-01-01. The time is converted to UTC before the UTC
+		/// epoch is subtracted, so the count is UTC-based.
 		/// </summary>
 		public static Int64 ToUnixTime(this DateTime nowTime) {
 			//格式化成时间戳
 			///由系统时间与时区
-			DateTime unixStartTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0, 0));
+			DateTime unixStartTime = new System.DateTime(1970, 1, 1, 0, 0, 0, 0, DateTimeKind.Utc);
 			///舍弃小数点
-			return (Int64)Math.Round((nowTime - unixStartTime).TotalMilliseconds, MidpointRounding.AwayFromZero);
+			return (Int64)Math.Round((nowTime.ToUniversalTime() - unixStartTime).TotalMilliseconds, MidpointRounding.AwayFromZero);
 		}
 	}
 	/// <summary>
