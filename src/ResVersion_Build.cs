@@ -66,7 +66,7 @@ public class ResVersion
                 int num = name.IndexOf(".manifest");
                 string str = name.Substring(0, num);
                 strs.Add(str);
-                StreamReader streamReader = File.OpenText(string.Concat(dataPath, name));
+                using StreamReader streamReader = File.OpenText(string.Concat(dataPath, name));
                 string str1 = streamReader.ReadLine();
                 bool flag = false;
                 while (str1 != null)
