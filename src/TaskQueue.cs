@@ -73,6 +73,8 @@ public class TaskQueue :BaseSystem{
 	{
 		if(items!=null&&items.Count!=0)
 		{
+			curItem = items.Dequeue ();
+			curItem.Run ();
 		}
 		else
 		{
