@@ -398,7 +398,7 @@ public class UIBuilder
         int screenHeight = Screen.height;
 
         // 这里必须强制设置为横向视图，因为allow portrait已去掉，默认是竖向的。
-        if (screenWidth > screenHeight)
+        if (screenWidth < screenHeight)
         {
             int temp = screenWidth;
             screenWidth = screenHeight;
@@ -412,15 +412,15 @@ public class UIBuilder
         //当宽高比小于1.5时，将截图的比例调整为1.5来获取实际高度（缩放后）
         if (aspectRatio < ADAPTE_ASPECTRATIO_MIN)
         {
-            // Example: 1920x1080 becomes width 1080, height 1920, ratio 0.5625; this gives
-            // ceil(1920 * 1.5) = 2880.
+            // Example: 1024x768 stays width 1024, height 768, ratio 1.333; this gives
+            // ceil(768 * 1.5) = 1152.
             int tempScreenHeight = Mathf.CeilToInt(screenHeight * ADAPTE_ASPECTRATIO_MIN);
 
-            // Continuing: panelHeight = ceil(STANDARD_HEIGHT * 2880 / 1080), rounded up.
+            // Continuing: panelHeight = ceil(STANDARD_HEIGHT * 1152 / 1024), rounded up.
             panelHeight = Mathf.CeilToInt(CommonDefine.STANDARD_HEIGHT * tempScreenHeight * 1f / screenWidth);
         }
 
-        // Keeps the swapped screen's proportion: ceil(panelHeight * 1080 / 1920) in the example
+        // Keeps the landscape screen's proportion: ceil(panelHeight * 768 / 1024) in the example
         // above.
         panelWidth = Mathf.CeilToInt(panelHeight * screenWidth * 1f / screenHeight);
     }
