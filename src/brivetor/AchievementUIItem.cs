@@ -124,8 +124,8 @@ namespace brivetor
                 var quest = questDataStore.GetQuestInfo((int)config1.QuestId);
                 // Quest status 1 shows the collected state and 0 the locked one; other values hide
                 // both.
-                Utility.CustomSetActive(QuestRewardGet, quest.Status == 1);
-                Utility.CustomSetActive(QuestRewardLock, quest.Status == 0);
+                Utility.CustomSetActive(QuestRewardGet, quest != null && quest.Status == 1);
+                Utility.CustomSetActive(QuestRewardLock, quest != null && quest.Status == 0);
                 List<QuestRewardInfo> questRewardInfoList = questDataStore.GetQuestReward((int)config1.QuestId);
                 for (int i = 0; i < questRewardInfoList.Count; i++)
                 {
