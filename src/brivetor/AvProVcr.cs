@@ -160,6 +160,7 @@ namespace brivetor
 
         private void OnStarted()
         {
+            Img_Loading.gameObject.SetActive(false);
             ShowErrorMask(false);
             SetButtonState(true);
         }
