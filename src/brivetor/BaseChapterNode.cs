@@ -136,7 +136,7 @@ namespace brivetor
             {
                 // Inactive lines are skipped, so only the line chosen by UpdateLineType gets
                 // recolored.
-                if (!Lines[i].activeSelf)
+                if (null == Lines[i] || !Lines[i].activeSelf)
                 {
                     continue;
                 }
@@ -377,7 +377,7 @@ namespace brivetor
 
             for (int i = 0; i < Lines.Length; i++)
             {
-                if (Lines[i].name.Equals(LineType.ToString()))
+                if (null != Lines[i] && Lines[i].name.Equals(LineType.ToString()))
                     return Lines[i];
             }
             return null;
