@@ -55,7 +55,7 @@ namespace brivetor
         /// Snap targets for NormAngle; SelectNearAngle picks the nearest by plain difference, so
         /// 350 snaps to 360 and never wraps to 0.
         /// </summary>
-        public float[] nromAngles = new float[] { 0, 100, 180, 280,360 };
+        public float[] nromAngles = new float[] { 0, 90, 180, 270,360 };
         private float parallelThreshold = 0.1f;       //判断平行的阈值
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace brivetor
                     Vector2 vec = Points[i] - Points[i - 1];
                     float len = vec.magnitude;
                     Vector3 res = Quaternion.AngleAxis(Angles[i - 1], Vector3.back) * new Vector2(len, 0f);
-                    res += (Vector3)Points[i - 1];
+                    res += (Vector3)posList[i - 1];
                     posList.Add(res);
                 }
                 Points = posList.ToArray();
