@@ -96,6 +96,10 @@ namespace brivetor
             Deploy.DirectBuyGoodsInfo confSecond = GetConfByChapterID(ChapterDataStore.SecondChapterSetStart, secondSetCount);
             Deploy.DirectBuyGoodsInfo confTotal = GetConfByChapterID(ChapterDataStore.FirstChapterSetStart, totalCount, 1);
             Deploy.DirectBuyGoodsInfo confSecondAfterFirst = GetConfByChapterID(ChapterDataStore.SecondChapterSetStart, secondAfterFirstCount, 1);
+            if (confFirst == null || confSecond == null || confTotal == null || confSecondAfterFirst == null)
+            {
+                return;
+            }
 
             string firstPriceContent = GetYuanPrice(confFirst.Price) + "元 ";
             string secondPriceContent = GetYuanPrice(confSecond.Price) + "元 ";
@@ -140,6 +144,16 @@ namespace brivetor
                 totalBuyItemControl.SetBuyItemState(BuyItemState.CanBuy);
 
                 SetCurSelector(m_View.GetUINodeBtn("m_BuyChapterSetTotal"));
+            }
+            if (!m_isFirstChpaterBuy && m_isSecondChpaterBuy)
+            {
+                firstBuyItemControl.SetParas(firstItemInfo);
+                firstBuyItemControl.SetBuyItemState(BuyItemState.CanBuy);
+
+                secondBuyItemControl.SetParas(secondItemInfo);
+                secondBuyItemControl.SetBuyItemState(BuyItemState.Buyed);
+
+                Utility.CustomSetActive(m_View.GetUINode("m_BuyItemTotal"), false);
             }
             if (m_isFirstChpaterBuy && m_isSecondChpaterBuy)
             {
@@ -443,7 +457,10 @@ namespace brivetor
 
         public void OnResGetShopInfo(BaseEventMsg msg)
         {
-            // do nothing
+            if (m_isUIinited && m_buyChapterTabType == BuyChapterTabType.BuyChapter)
+            {
+                UpdateBuyContent();
+            }
         }
 
         public void OnChapterOfPlayerRes(BaseEventMsg msg)
