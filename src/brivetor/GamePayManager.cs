@@ -213,11 +213,9 @@ namespace brivetor
             }
             onCheckTokenCB = cb;
             IsRequestCheckTokenMark = true;
-            if (!regCheckTokenEvent)
-            {
-                regCheckTokenEvent = true;
-                ApolloWrapper.Login.OnCheckTokenResult += OnCheckTokenCallBack;
-            }
+            regCheckTokenEvent = true;
+            ApolloWrapper.Login.OnCheckTokenResult -= OnCheckTokenCallBack;
+            ApolloWrapper.Login.OnCheckTokenResult += OnCheckTokenCallBack;
             ApolloWrapper.Login.CheckToken();
         }
         #endregion
