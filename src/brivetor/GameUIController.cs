@@ -1721,6 +1721,7 @@ namespace brivetor
 
         void OnClickBigPlay(GameObject go)
         {
+            videoData.IsPlayerPause = false;
             PlayStateChange(true);
         }
 
