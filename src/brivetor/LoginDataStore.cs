@@ -107,6 +107,7 @@ namespace brivetor
         {
             // An index past the end is clamped to the last tip. For example, index 9 with 5 tips
             // returns tip 4.
+            if (_tipsList.Count == 0) return new LoadingTipsData(string.Empty, string.Empty);
             index = index < _tipsList.Count ? index : _tipsList.Count - 1;
             return _tipsList[index];
         }
