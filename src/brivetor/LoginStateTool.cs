@@ -37,7 +37,7 @@ namespace brivetor
             _connector = null;
             _account = null;
             _timeoutLogic = null;
-            _lastApolloToken = null;
+            _lastApolloToken = new ApolloToken();
         }
         #endregion Init
 
