@@ -306,8 +306,8 @@ namespace brivetor
             {
                 return;
             }
-            // Values not given in this info keep what was set before, and an empty text only hides
-            // its field; nothing here shows it again.
+            // Values not given in this info keep what was set before, and an empty text hides its
+            // field; a non-empty text shows it again.
             hasDynamicSetColor.Clear();
             showRight2Text = showInfo.showRight2Text;
             showRightText = showInfo.showRigthText;
@@ -322,6 +322,7 @@ namespace brivetor
             }
             else
             {
+                Utility.CustomSetActive(tipRight2Text.gameObject, true);
                 tipRight2Text.text = showRight2Text;
                 isRightTextHasColorChange = showRight2Text.Contains(colorChangeChar);
             }
@@ -334,6 +335,7 @@ namespace brivetor
             }
             else
             {
+                Utility.CustomSetActive(tipRightText.gameObject, true);
                 tipRightText.text = showRightText;
                 isRightTextHasColorChange = showRightText.Contains(colorChangeChar);
             }
@@ -344,6 +346,7 @@ namespace brivetor
             }
             else
             {
+                Utility.CustomSetActive(tipLeftText.gameObject, true);
                 tipLeftText.text = showLeftText;
                 isLeftTextHasColorChange = showLeftText.Contains(colorChangeChar);
             }
