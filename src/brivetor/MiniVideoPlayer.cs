@@ -34,6 +34,8 @@ namespace brivetor
 
         private string url;
 
+        private string loadedUrl;
+
         public Action OnVideoEnd;
 
         private bool isPlay = false;
@@ -260,14 +262,15 @@ namespace brivetor
 
         private void PrepareForUrl()
         {
-            // An already loaded clip is resumed from its position only when a Pause button exists.
-            // Otherwise the url is loaded again.
-            if (videoPlayer.GetCurrentState() != MediaPlayerCtrl.MEDIAPLAYER_STATE.NOT_READY && Btn_Pause != null)
+            // A clip already loaded from this url is resumed from its position only when a Pause
+            // button exists. Otherwise the url is loaded again.
+            if (videoPlayer.GetCurrentState() != MediaPlayerCtrl.MEDIAPLAYER_STATE.NOT_READY && Btn_Pause != null && loadedUrl == url)
             {
                 videoPlayer.Play();
             }
             else
             {
+                loadedUrl = url;
                 videoPlayer.Load(url);
                 Play();
             }
