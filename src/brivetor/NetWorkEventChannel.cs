@@ -913,9 +913,9 @@ namespace brivetor
         /// </summary>
         private void OnLoadGameRes(BaseEventMsg msg)
         {
-            MsgBody ack = msg.Params[0] as MsgBody;
+            MsgBody ack = (msg.Params != null && msg.Params.Length > 0) ? msg.Params[0] as MsgBody : null;
             Debug.LogError("OnLoadGameRes=====");
-            if (ack.ResCSLoadGame != null)
+            if (ack != null && ack.ResCSLoadGame != null)
             {
                 ClientDataStoreManger.Instance.FindOrBindDataStore<PlayerDataStore>().RoleData = ack.ResCSLoadGame.Roledata;
                 DebugCompletePercent("OnLoadGameRes", ack.ResCSLoadGame.CompletePercent);
