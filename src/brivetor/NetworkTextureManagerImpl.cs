@@ -256,13 +256,18 @@ namespace brivetor
                         }
                         bundle.Unload(false);
                     }
+                    else
+                    {
+                        DoCallbacks(data, false, null, headers);
+                    }
                 }
                 else
                 {
                     // A response counts as a picture only with headers, a positive Content-Length,
                     // no error, a decodable texture and a content type other than
                     // application/octet-stream.
-                    if (headers != null && size > 0 && string.IsNullOrEmpty(w.error) && w.texture != null && !HEADERVALUE_STREAM.Equals(contentType))
+                    Texture2D checkTex = null;
+                    if (headers != null && size > 0 && string.IsNullOrEmpty(w.error) && (checkTex = w.texture) != null && !HEADERVALUE_STREAM.Equals(contentType))
                     {
 
                         if (NetworkTextureManagerBase.LogDebug)
@@ -286,9 +291,11 @@ namespace brivetor
 
                             // Textures that will be saved use the readable w.texture. Others use
                             // textureNonReadable, whose pixels cannot be read back from script.
-                            texture = (data.persistanceData) ? w.texture : w.textureNonReadable;
+                            texture = (data.persistanceData) ? checkTex : w.textureNonReadable;
 
                         }
+
+                        if (texture != checkTex) UnityEngine.Object.Destroy(checkTex);
 
                         if (data.persistanceData)
                         {
@@ -319,8 +326,12 @@ namespace brivetor
                         else
                         {
 
-                            if (w.texture == null)
+                            if (checkTex == null)
                             {
+                            }
+                            else
+                            {
+                                UnityEngine.Object.Destroy(checkTex);
                             }
 
                             if (HEADERVALUE_STREAM.Equals(contentType))
