@@ -150,7 +150,7 @@ namespace brivetor
             {
                 var tempItem = m_yingjiList.GetElemenet((int)msg.Params[0]);
                 if (tempItem != null)
-                    tempItem.GetComponent<HiddenVideoUIItem>().OnPress(false);
+                    tempItem.GetComponent<HiddenVideoUIItem>().OnPress(true);
             }
         }
 
