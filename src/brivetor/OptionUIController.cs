@@ -132,6 +132,10 @@ namespace brivetor
             for (int i = 0; i < optionNode.Count; i++)
             {
                 CmptInfo cmptInfo = optionNode[i];
+                while (bindIndex < optionInfo.Buttons.Count && optionInfo.Buttons[bindIndex].IsHidden)
+                {
+                    bindIndex++;
+                }
                 if (userSlot.Contains(i) //i 在占位列表中
                     && bindIndex < optionInfo.Buttons.Count//i 小于 分支数量
                      && !optionInfo.Buttons[bindIndex].IsHidden )//分支显示

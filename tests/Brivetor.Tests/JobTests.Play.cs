@@ -100,6 +100,8 @@ public partial class JobTests
             Assert.Equal("B201", GameServerStandIn.Received.FindLast(m => m.Body.ReqCSBeginFromBlock != null).Body.ReqCSBeginFromBlock.BlockId);
             Assert.True(Shown<OptionUIController>(5f));
             Assert.Equal("第二章·抉择", TextOf("m_textTitle"));
+            // The server's hidden option ahead of the visible one leaves it its place.
+            Assert.NotNull(GameFixture.WaitFor(() => Game.Find("m_node_5"), 2f));
         });
     }
 
