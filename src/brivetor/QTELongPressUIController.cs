@@ -116,6 +116,10 @@ namespace brivetor
             {
                 return;
             }
+            if (buttonController != null && buttonController.IsPressed)
+            {
+                delta = Time.deltaTime / duration;
+            }
             if (delta > 0)
             {
                 // The hold sound starts only on the first filling frame, not again on every frame.
