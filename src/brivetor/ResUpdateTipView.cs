@@ -75,15 +75,16 @@ namespace brivetor
         }
 
         /// <summary>
-        /// Clearing after the call stops a second click or Escape from firing the same handler
-        /// twice. A handler that calls ShowContent again gets its new callback wiped by this line.
+        /// Clearing before the call stops a second click or Escape from firing the same handler
+        /// twice. A handler that calls ShowContent again keeps its new callback.
         /// </summary>
         private void DoCallBack(MessageBoxResult result)
         {
             if (callback != null)
             {
-                callback(result);
+                MessageBoxCallbackHandler handler = callback;
                 callback = null;
+                handler(result);
             }
         }
 
@@ -135,8 +136,7 @@ namespace brivetor
         void OnViewShow()
         {
             Transform OKBtnTransform = OKBtn.gameObject.transform;
-            // This is a copy of localPosition; changing position.x in the switch does not move the
-            // button on its own.
+            // A copy of localPosition, written back after the switch.
             Vector3 position = OKBtnTransform.localPosition;
             switch (m_ButtonsType)
             {
@@ -166,6 +166,7 @@ namespace brivetor
                     OKBtn.gameObject.SetActive(false);
                     break;
             }
+            OKBtnTransform.localPosition = position;
         }
 
         bool IsWindowCloseable()
