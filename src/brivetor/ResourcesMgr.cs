@@ -661,7 +661,7 @@ namespace brivetor
             if (node == null) return;
 
             bool abRelease = false;
-            AssetBundleNode bundelNode = this.FetchAssetBundleNode(node.m_abOrResOrRawPath);
+            AssetBundleNode bundelNode = this.GetAssetBundleNode(node.m_abOrResOrRawPath);
             if (bundelNode != null)
             {
                 ResourcesMgr.isResUpCompleteSessionABRelease++;
@@ -670,13 +670,15 @@ namespace brivetor
 
 
             if (abRelease == true)
+            {
                 assetList.Remove(node);
 
 
-            node.DecStackCount();
-            if (node.TryToReleaseAsset(true))
-            {
-                TryToRemoveFromUseResPool(node);
+                node.DecStackCount();
+                if (node.TryToReleaseAsset(true))
+                {
+                    TryToRemoveFromUseResPool(node);
+                }
             }
         }
 
