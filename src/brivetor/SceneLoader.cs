@@ -112,11 +112,10 @@ public class SceneLoader:MonoBehaviour
         SetCurScene(sceneName);
 
 
-        // SceneManager.LoadScene finishes on the next frame, so completeCB below runs before the
-        // new scene's objects exist.
+        // SceneManager.LoadScene finishes on the next frame, so completeCB runs from sceneLoaded
+        // once the new scene's objects exist.
+        SceneManager.sceneLoaded += OnSceneLoaded;
         SceneManager.LoadScene(CurSceneName);
-        // false skips ResourcesMgr.Gc for this load.
-        LoadComplete(false);
 
         return true;
     }
@@ -156,6 +155,13 @@ public class SceneLoader:MonoBehaviour
         {
             loadCompleteEvent();
         }
+    }
+
+    private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
+    {
+        SceneManager.sceneLoaded -= OnSceneLoaded;
+        // false skips ResourcesMgr.Gc for this load.
+        LoadComplete(false);
     }
     #endregion
 
