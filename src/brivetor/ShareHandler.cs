@@ -230,7 +230,7 @@ namespace brivetor
         public void ShareToWeChat(string title, string desc, string mediaTagName, ShareCallBack callback)
         {
             byte[] imageData = new byte[6];
-            int imageDataLen = 60;
+            int imageDataLen = imageData.Length;
             //默认传入
             string messageExt = "SendToWeixin_extInfo";
 
