@@ -712,6 +712,10 @@ namespace brivetor
             {
                 Debug.LogError("OnSavePhotoShareBtn===" + e);
                 lastSavePath = string.Empty;
+                isSavingPhoto = false;
+                GUIManager.Instance.UISceneObject.
+                    ShowPopupWindow<MessageTipsUIController>(0).SetParas(new MessageTipsInfo(false,
+                  "图片保存失败", null, 1.7f,"m_iconImage",false));
             }
         }
 
