@@ -52,6 +52,9 @@ namespace brivetor {
             UnRegisterEventHandler((uint)GameEvents.UIEvent.UI_SHOP_EVENT_RESP_GETSHOPINFO, OnResGetShopInfo);
             UnRegisterEventHandler((uint)GameEvents.UIEvent.UI_PRESS_KEY_DOWN, OnStartPress);
             UnRegisterEventHandler((uint)GameEvents.UIEvent.UI_PRESS_KEY_UP, OnEndPress);
+
+            PlayerDataStore playerData = ClientDataStoreManger.Instance.FindOrBindDataStore<PlayerDataStore>();
+            playerData.UnRegisterSubscriber(this);
         }
 
         public override void SetParas(object paras) {
