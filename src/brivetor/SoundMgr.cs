@@ -31,6 +31,11 @@ namespace brivetor
         /// 占位音效，所有音效列表
         /// </summary>
         Dictionary<SoundTags, AudioClip> clips = new Dictionary<SoundTags, AudioClip>();
+
+        /// <summary>
+        /// Expected end time (unscaled) of the latest one-shot of each clip on the effect source.
+        /// </summary>
+        Dictionary<AudioClip, float> effectEnds = new Dictionary<AudioClip, float>();
         
         void Awake()
         {
@@ -73,6 +78,7 @@ namespace brivetor
         public void StopEffect() 
         {
                 effect.Stop();
+                effectEnds.Clear();
         }
         internal void PlayEffect(AudioClip audioClip)
         {
@@ -80,6 +86,7 @@ namespace brivetor
             {
                 // PlayOneShot lets clips overlap and leaves effect.clip unchanged.
                 effect.PlayOneShot(audioClip);
+                effectEnds[audioClip] = Time.unscaledTime + audioClip.length;
             }
         }
         public AudioSource GetAudioSource() {
@@ -99,7 +106,8 @@ namespace brivetor
         public bool IsEffectPlaying(SoundTags tag) {
             if (!effect.isPlaying) return false;
             AudioClip clip = GetClip(tag);
-            return effect.clip == clip;
+            float end;
+            return clip != null && effectEnds.TryGetValue(clip, out end) && Time.unscaledTime < end;
         }
         public bool IsMusicPlaying() {
             return music != null && music.isPlaying;
@@ -133,6 +141,7 @@ namespace brivetor
                 clips.Add(tag,clip);
             }
             effect.PlayOneShot(clip);
+            effectEnds[clip] = Time.unscaledTime + clip.length;
         }
         public void PlayMusic(SoundTags tag, bool loop = true)
         {

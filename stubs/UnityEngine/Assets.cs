@@ -98,7 +98,7 @@ namespace UnityEngine
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite { texture = texture }; }
     }
 
-    public class AudioClip : Object { }
+    public class AudioClip : Object { public float length; }
     public class AnimationClip : Object { public float length; }
     public class Font : Object { }
 
