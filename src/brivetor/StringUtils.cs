@@ -322,7 +322,7 @@ namespace brivetor
 			{
 				string c = chList[i].ToString();
 
-				if(c == string.Empty || c.Length==1)
+				if(c == string.Empty || !IsValidUnicode(c))
 				{
 					outputString += INVALID_CHAR;
 				}
