@@ -350,8 +350,9 @@ namespace brivetor
             T windowController = UIBuilder.Instance.CreateController<T>(userContext);
             if (windowController != null)
             {
+                T existing = FindWindowController(windowController.ControllerID) as T;
                 OnCreateWindowController(windowController, userContext, localPosition, display,createAtUIRoot,parent);
-                return windowController;
+                return existing ?? windowController;
             }
             // Raycasters are refreshed only on the failure path; on success
             // OnCreateWindowController does not refresh them either.
@@ -364,8 +365,9 @@ namespace brivetor
             UIWindowController windowController = UIBuilder.Instance.CreateController(type, userContext);
             if (windowController != null)
             {
+                UIWindowController existing = FindWindowController(windowController.ControllerID);
                 OnCreateWindowController(windowController, userContext, localPosition, display, createAtUIRoot, parent);
-                return windowController;
+                return existing ?? windowController;
             }
             CheckGraphicRaycasters();
             return null;
@@ -381,8 +383,7 @@ namespace brivetor
                 //在创建Controller之前检查是否已经存在该Controller
                 string controllerId = windowController.ControllerID;
                 // The builder can return a controller whose ID is already registered. The
-                // duplicate is logged, and RemoveWindowController then removes the registered
-                // instance with that ID, not only the new one.
+                // duplicate is logged and left unregistered; the registered instance stays.
                 if (FindWindowController(controllerId) == null)
                 {
                     EAssetID assetId = windowController.GetViewAssetId();
@@ -410,7 +411,6 @@ namespace brivetor
                 else
                 {
                     Debug.LogError(string.Format("CreateWindowController controller already exists, assetID: {0}, context: {1}", windowController.GetViewAssetId(), userContext));
-                    RemoveWindowController(windowController);
                 }
             }
         }
