@@ -266,7 +266,7 @@ namespace brivetor
         /// The number, not the name, decides which layer is used, so keep it equal to the index
         /// that holds this layer in the project.
         /// </summary>
-        IGNORERAYCAST = 3,
+        IGNORERAYCAST = 2,
 
         WATER = 4,
 
