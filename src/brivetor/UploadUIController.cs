@@ -71,8 +71,10 @@ namespace brivetor
         // 获取指定目录下的 WE6相关日志
         private void GetWe6LogDirs(string dirPath, string content)
         {
-            // Directory.GetFiles returns full paths and throws if the directory does not exist.
-            // The Contains test below matches anywhere in that path, not just the file name.
+            // A missing folder lists nothing. Directory.GetFiles returns full paths, and the
+            // Contains test below matches anywhere in that path, not just the file name.
+            if (!Directory.Exists(dirPath))
+                return;
             string[] dirs = Directory.GetFiles(dirPath);
 
             for (int i = 0; i < dirs.Length; i++)
