@@ -392,7 +392,7 @@ namespace brivetor
 				}
 				else
 				{
-					m_UrlReferenceCounter.Add(url, refCount);
+					m_UrlReferenceCounter.Add(url, 1);
 				}
 			}
 		}
@@ -628,10 +628,8 @@ namespace brivetor
 				{
 					if (File.Exists(filePath))
 					{
-						// Any existing file counts as a local hit, even one whose header is
-						// neither JPEG nor PNG. In that case the callback gets success false and
-						// no download is queued.
-						readResult = true;
+						// Only a file with a JPEG or PNG header that decodes counts as a local
+						// hit. Anything else is not a hit, so the URL is downloaded again.
 						byte[] buffer = File.ReadAllBytes(filePath);
                         // 检测包头有没有问题
                         if (buffer != null && IsTextureBytesValid(buffer))
@@ -639,8 +637,16 @@ namespace brivetor
 							// LoadImage resizes this 2x2 texture to the image's real size.
 							// Compress(false) uses the faster, lower-quality compression.
 							texture = new Texture2D(2, 2, TextureFormat.RGB24, false);
-							texture.LoadImage(buffer);
-							texture.Compress(false);
+							readResult = texture.LoadImage(buffer);
+							if (readResult)
+							{
+								texture.Compress(false);
+							}
+							else
+							{
+								UnityEngine.Object.Destroy(texture);
+								texture = null;
+							}
 						}
 					}
 				}
@@ -669,8 +675,9 @@ namespace brivetor
                         if (bundle != null)
                         {
                             texture = bundle.mainAsset as Texture2D;
-							throw new Exception("Exception");
+							bundle.Unload(false);
 						}
+						ResourcesMgr.Instance.CurABCount--;
 					}
 				}
 				catch (Exception)
