@@ -41,8 +41,7 @@ public class ResVersion
 
     private static string GetBuildPath()
     {
-        string str = Application.dataPath + "/StreamingAssets/ResAssetBundle/";
-        return str;
+        return Application.dataPath + "/StreamingAssets/ResAssetBundle/";
     }
 
     /// <summary>
@@ -53,41 +52,39 @@ public class ResVersion
     public void Build_BuildVersion()
     {
         this.mapInfos.Clear();
-        List<string> strs = new List<string>();
+        List<string> bundleNames = new List<string>();
         string dataPath = Application.dataPath + "/StreamingAssets/ResAssetBundle/";
         DirectoryInfo directoryInfo = new DirectoryInfo(dataPath);
         FileInfo[] files = directoryInfo.GetFiles();
-        for (int i = 0; i < (int)files.Length; i++)
+        for (int i = 0; i < files.Length; i++)
         {
             string name = files[i].Name;
             // "a.manifest" gives bundle name "a"; .meta sidecar files are skipped.
             if (name.Contains(".manifest") && !name.Contains(".meta"))
             {
-                int num = name.IndexOf(".manifest");
-                string str = name.Substring(0, num);
-                strs.Add(str);
+                string bundleName = name.Substring(0, name.IndexOf(".manifest"));
+                bundleNames.Add(bundleName);
                 using StreamReader streamReader = File.OpenText(string.Concat(dataPath, name));
-                string str1 = streamReader.ReadLine();
-                bool flag = false;
-                while (str1 != null)
+                string line = streamReader.ReadLine();
+                bool inAssets = false;
+                while (line != null)
                 {
                     // Substring(0, 4) throws on any line shorter than 4 characters, and the Assets
                     // check below on lines shorter than 7.
-                    if (str1.Substring(0, 4).Equals("CRC:"))
+                    if (line.Substring(0, 4).Equals("CRC:"))
                     {
-                        string str2 = str1.Substring(4);
-                        str2 = str2.Trim();
-                        VersionInfo verInfo = this.GetVerInfo(str);
+                        string crc = line.Substring(4).Trim();
+                        VersionInfo verInfo = this.GetVerInfo(bundleName);
                         if (verInfo == null)
                         {
-                            this.NewVerInfo(str, str2);
+                            this.NewVerInfo(bundleName, crc);
                         }
                         else
                         {
-                            if (!verInfo.crc.Equals(str2))
+                            if (!verInfo.crc.Equals(crc))
                             {
                                 verInfo.intVer++;
-                                verInfo.crc = str2;
+                                verInfo.crc = crc;
                             }
                             // Older entries are raised to at least 300, matching new ones; e.g.
                             // 120 becomes 300, and a CRC change then gives 301.
@@ -97,29 +94,27 @@ public class ResVersion
                             }
                         }
                     }
-                    if (this.Build_NeedMap(str))
+                    if (this.Build_NeedMap(bundleName))
                     {
                         // Asset paths are the "- " lines right after "Assets:"; the first line
                         // after that list stops reading, so later CRC lines are not seen.
-                        if (!flag)
+                        if (!inAssets)
                         {
-                            string str3 = str1.Substring(0, 7);
-                            if (str3.Equals("Assets:"))
+                            if (line.Substring(0, 7).Equals("Assets:"))
                             {
-                                flag = true;
+                                inAssets = true;
                             }
                         }
-                        else if (!str1.Substring(0, 2).Equals("- "))
+                        else if (!line.Substring(0, 2).Equals("- "))
                         {
                             break;
                         }
                         else
                         {
-                            string str4 = str1.Substring(2);
-                            this.Build_AddResMap(str, str4);
+                            this.Build_AddResMap(bundleName, line.Substring(2));
                         }
                     }
-                    str1 = streamReader.ReadLine();
+                    line = streamReader.ReadLine();
                 }
             }
         }
@@ -127,8 +122,7 @@ public class ResVersion
         int j = 0;
         while (j < this.verInfos.Count)
         {
-            string str5 = this.verInfos[j].bundleName;
-            if (strs.Contains(str5))
+            if (bundleNames.Contains(this.verInfos[j].bundleName))
             {
                 j++;
                 continue;
@@ -138,8 +132,7 @@ public class ResVersion
         int k = 0;
         while (k < this.mapInfos.Count)
         {
-            string str6 = this.mapInfos[k].bundleName;
-            if (strs.Contains(str6))
+            if (bundleNames.Contains(this.mapInfos[k].bundleName))
             {
                 k++;
                 continue;
@@ -180,8 +173,7 @@ public class ResVersion
         string buildPath = GetBuildPath() + "VerInfo.xml";
         if (File.Exists(buildPath))
         {
-            object obj = Mediator.DeSerializerObjectFromAsset(buildPath, typeof(ResVersion));
-            return obj as ResVersion;
+            return Mediator.DeSerializerObjectFromAsset(buildPath, typeof(ResVersion)) as ResVersion;
         }
         return new ResVersion();
     }
@@ -191,8 +183,7 @@ public class ResVersion
         string buildPath = GetBuildPath() + "VerInfo.xml";
         if (File.Exists(buildPath))
         {
-            object obj = Mediator.DeSerializerObjectFromAsset(buildPath, typeof(ResVersion));
-            return obj as ResVersion;
+            return Mediator.DeSerializerObjectFromAsset(buildPath, typeof(ResVersion)) as ResVersion;
         }
         return new ResVersion();
     }
@@ -243,18 +234,17 @@ public class ResVersion
     /// </summary>
     private bool Build_NeedMap(string bundleName)
     {
-        string[] strArrays = new string[] { "shaders", "materials" };
-        for (int i = 0; i < (int)strArrays.Length; i++)
+        string[] unmappedBundles = new string[] { "shaders", "materials" };
+        for (int i = 0; i < unmappedBundles.Length; i++)
         {
-            if (strArrays[i].Equals(bundleName))
+            if (unmappedBundles[i].Equals(bundleName))
             {
                 return false;
             }
         }
         if (bundleName.Length > 4)
         {
-            string str = bundleName.Substring(0, 4);
-            if (str.Equals("raw_"))
+            if (bundleName.Substring(0, 4).Equals("raw_"))
             {
                 return false;
             }
@@ -272,11 +262,9 @@ public class ResVersion
         {
             ResMapInfo item = this.mapInfos[i];
             List<string> resLst = item.resLst;
-            int num = resLst.Count;
-            for (int j = 0; j < num; j++)
+            for (int j = 0; j < resLst.Count; j++)
             {
-                string str = resLst[j];
-                map.Add(str, item.bundleName, string.Empty, ResNameMapper.ResLod.High);
+                map.Add(resLst[j], item.bundleName, string.Empty, ResNameMapper.ResLod.High);
             }
         }
     }
@@ -303,28 +291,26 @@ public class ResVersion
     /// </summary>
     public void SplitStoryAB()
     {
-        List<string> strs = new List<string>();
+        List<string> storyNames = new List<string>();
         for (int i = 0; i < this.verInfos.Count; i++)
         {
-            string str = this.verInfos[i].bundleName;
-            int num = str.IndexOf("story");
-            if (num > -1)
+            string bundleName = this.verInfos[i].bundleName;
+            int storyIndex = bundleName.IndexOf("story");
+            if (storyIndex > -1)
             {
-                string str1 = str.Substring(num);
-                if (!strs.Contains(str1))
+                string storyName = bundleName.Substring(storyIndex);
+                if (!storyNames.Contains(storyName))
                 {
-                    strs.Add(str1);
+                    storyNames.Add(storyName);
                 }
             }
         }
-        for (int j = 0; j < strs.Count; j++)
+        for (int j = 0; j < storyNames.Count; j++)
         {
-            string str2 = strs[j];
-            ResVersion resVersion = this.FilterRes(str2);
-            string str3 = "VerInfo" + str2 + ".xml";
-            string buildPath = GetBuildPath() + str3;
-            Mediator.SerializerObject(buildPath, resVersion);
-            Mediator.SerializerObject(Application.dataPath + "/Resources/" + str3, resVersion);
+            ResVersion resVersion = this.FilterRes(storyNames[j]);
+            string fileName = "VerInfo" + storyNames[j] + ".xml";
+            Mediator.SerializerObject(GetBuildPath() + fileName, resVersion);
+            Mediator.SerializerObject(Application.dataPath + "/Resources/" + fileName, resVersion);
         }
     }
 
@@ -349,14 +335,14 @@ public class ResVersion
         int i = 0;
         while (i < this.verInfos.Count)
         {
-            string str = this.verInfos[i].bundleName;
-            int num = str.IndexOf("story");
-            string empty = string.Empty;
-            if (num > -1)
+            string bundleName = this.verInfos[i].bundleName;
+            int storyIndex = bundleName.IndexOf("story");
+            string bundleStory = string.Empty;
+            if (storyIndex > -1)
             {
-                empty = str.Substring(num);
+                bundleStory = bundleName.Substring(storyIndex);
             }
-            if (num <= -1 || empty.Equals(storyName))
+            if (storyIndex <= -1 || bundleStory.Equals(storyName))
             {
                 i++;
                 continue;
@@ -366,14 +352,14 @@ public class ResVersion
         int j = 0;
         while (j < this.mapInfos.Count)
         {
-            string str1 = this.mapInfos[j].bundleName;
-            int num1 = str1.IndexOf("story");
-            string str2 = string.Empty;
-            if (num1 > -1)
+            string bundleName = this.mapInfos[j].bundleName;
+            int storyIndex = bundleName.IndexOf("story");
+            string bundleStory = string.Empty;
+            if (storyIndex > -1)
             {
-                str2 = str1.Substring(num1);
+                bundleStory = bundleName.Substring(storyIndex);
             }
-            if (num1 <= -1 || str2.Equals(storyName))
+            if (storyIndex <= -1 || bundleStory.Equals(storyName))
             {
                 j++;
                 continue;
@@ -388,18 +374,16 @@ public class ResVersion
     /// </summary>
     public List<string> GetDiffLst(ResVersion diff)
     {
-        List<VersionInfo> verInfos = this.verInfos;
-        List<VersionInfo> versionInfos = diff.verInfos;
-        List<string> strs = new List<string>();
-        for (int i = 0; i < versionInfos.Count; i++)
+        List<string> diffNames = new List<string>();
+        for (int i = 0; i < diff.verInfos.Count; i++)
         {
-            VersionInfo item = versionInfos[i];
+            VersionInfo item = diff.verInfos[i];
             VersionInfo verInfo = this.GetVerInfo(item.bundleName);
             if (verInfo == null || !verInfo.crc.Equals(item.crc))
             {
-                strs.Add(item.bundleName);
+                diffNames.Add(item.bundleName);
             }
         }
-        return strs;
+        return diffNames;
     }
 }
