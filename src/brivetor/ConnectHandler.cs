@@ -261,9 +261,9 @@ namespace brivetor {
             if (CheckReconnect && msg.AutoReconnect) {
                 StartPolicy ((Deploy.Msg.Types.Cmd_C2G) msg.Msg.Head.Cmd, (msg.DiscardScene != MsgDiscardScene.None));
             }
-            // Command 0 is written at once; every other command waits in the queue for
+            // The login request is written at once; every other command waits in the queue for
             // HandleSending.
-            if (msg.Msg.Head.Cmd == 0)
+            if (msg.Msg.Head.Cmd == (int)Deploy.Msg.Types.Cmd_C2G.C2GReqAccountLogin)
                 SendPackage2 (msg);
             return true;
         }
@@ -415,8 +415,9 @@ namespace brivetor {
         }
 
         /// <summary>
-        /// Command 0 is never timed out. A timed-out request is marked Discard and announced before
-        /// removal, and is removed after the loop so the list being walked is not changed.
+        /// The login request is never timed out. A timed-out request is marked Discard and
+        /// announced before removal, and is removed after the loop so the list being walked is not
+        /// changed.
         /// </summary>
         public void HandleTimeoutMsg () {
             List<ulong> list = msgQueue.GetList ();
@@ -425,7 +426,7 @@ namespace brivetor {
                 for (int i = 0; i < list.Count; i++) {
                     bySeq = msgQueue.GetBySeq (list[i]);
                     if (bySeq != null && bySeq.Msg != null) {
-                        if (bySeq.Msg.Head.Cmd == 0)
+                        if (bySeq.Msg.Head.Cmd == (int)Deploy.Msg.Types.Cmd_C2G.C2GReqAccountLogin)
                             continue;
                         if (bySeq.State == NetMsgState.WaitResponse && Time.realtimeSinceStartup - bySeq.SendTime > (float) msgTimeout) {
                             bySeq.State = NetMsgState.Discard;
@@ -435,8 +436,7 @@ namespace brivetor {
                             LogMsg ("We6 HandleTimeoutMsg", bySeq, true);
                             if (MsgDiscardEvent != null)
                                 MsgDiscardEvent (bySeq);
-                            // Command 26 timing out counts as a missed heartbeat.
-                            if (bySeq.Msg.Head.Cmd == 26) {
+                            if (bySeq.Msg.Head.Cmd == (int)Deploy.Msg.Types.Cmd_C2G.C2GReqHeartbeat) {
                                 HandleHeartbeatTimeout ();
                             }
                         }

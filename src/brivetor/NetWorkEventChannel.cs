@@ -62,51 +62,51 @@ namespace brivetor
 
 
         /// <summary>
-        /// Wires every command to its handler. Event ids 1000, 1 and 2 are this channel's own
+        /// Wires every command to its handler. Event ids EGameNtfEventID.Ntf, 1 and 2 are this channel's own
         /// events (received data, timeout, give-up); the rest are protocol command ids.
         /// </summary>
         public override void Init()
         {
-            RegisterHandler(1000, OnRecvData);
+            RegisterHandler((uint)EGameNtfEventID.Ntf, OnRecvData);
             RegisterHandler(1, OnMsgTimeOutEvent);
             RegisterHandler(2, OnNetGiveUpEvent);
-            RegisterProtocolHandler(1, OnLogoutEvent);
-            RegisterProtocolHandler(2, OnStoryChooseEvent);
-            RegisterProtocolHandler(4, OnFromBlockRes);
-            RegisterProtocolHandler(5, OnReliveRes);
-            RegisterErrorProtocolHandler(5, OnReliveResErr);
-            RegisterProtocolHandler(6, OnUnlockChapterRes);
-            RegisterProtocolHandler(7, OnBlockPathRes);
-            RegisterProtocolHandler(8, OnLoadGameRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqAccountLogout, OnLogoutEvent);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqStoryChoose, OnStoryChooseEvent);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqBeginFromBlock, OnFromBlockRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqRelive, OnReliveRes);
+            RegisterErrorProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqRelive, OnReliveResErr);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqUnlockChapter, OnUnlockChapterRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqBlockPath, OnBlockPathRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqLoadGame, OnLoadGameRes);
             // Load game uses the same handler on error. There it does nothing unless the body
             // still carries ResCSLoadGame.
-            RegisterErrorProtocolHandler(8, OnLoadGameRes);
-            RegisterProtocolHandler(9, OnSaveGameEvent);
-            RegisterProtocolHandler(12, OnGetCharpterRes);
-            RegisterProtocolHandler(13, OnCurrencyRes);
-            RegisterProtocolHandler(3, OnRestartRes);
-            RegisterProtocolHandler(11, OnGmCommandRes);
-            RegisterProtocolHandler(15, GetSettleRewardRes);
-            RegisterProtocolHandler(16, RecvSettleRewardRes);
-            RegisterProtocolHandler(18, OnGameGetRankRes);
-            RegisterProtocolHandler(19, OnGetFriendBaseRes);
-            RegisterProtocolHandler(23, RedPointHiddenRes);
+            RegisterErrorProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqLoadGame, OnLoadGameRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqSaveGame, OnSaveGameEvent);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqGetCharpter, OnGetCharpterRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqGetCurrency, OnCurrencyRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqRestart, OnRestartRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqGmCommand, OnGmCommandRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqGetSettleReward, GetSettleRewardRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqReceiveSettleReward, RecvSettleRewardRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqGetRank, OnGameGetRankRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqGetPlayerLiteInfo, OnGetFriendBaseRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqRedPointHidden, RedPointHiddenRes);
             
-            RegisterProtocolHandler(22, OnResGetMails);
-            RegisterProtocolHandler(21, OnResRecvMails);
-            RegisterProtocolHandler(20, OnRecvSendFriendCoins);
-            RegisterProtocolHandler(25, OnShareReport);
-            RegisterProtocolHandler(101001, OnResGetShopInfo);
-            RegisterProtocolHandler(100001, DirectBuyOrderRes);
-            RegisterProtocolHandler(29, OnDoCallRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqGetMails, OnResGetMails);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqRecvMails, OnResRecvMails);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqSendFriendCoins, OnRecvSendFriendCoins);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqReportShare, OnShareReport);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqGetShopInfo, OnResGetShopInfo);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqDirectBuyOder, DirectBuyOrderRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqDoCall, OnDoCallRes);
             
-            RegisterProtocolHandler(102001, ResQuestRewardRecv);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqQuestRewardRecv, ResQuestRewardRecv);
             
-            RegisterProtocolHandler(103001, OnGetCdKeyRes);
-            RegisterProtocolHandler(103002, OnExchangeCdkRes);
-            RegisterProtocolHandler(27, OnSetNickRes);
-            RegisterProtocolHandler(100002, OnResGetGoodsAndCheckMoney);
-            RegisterProtocolHandler(104001, OnResCharpterOfPlayer);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqGetDlcCdKey, OnGetCdKeyRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqExChangeDlcCdKey, OnExchangeCdkRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqSetNick, OnSetNickRes);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqGetGoodsAndCheckMoney, OnResGetGoodsAndCheckMoney);
+            RegisterProtocolHandler((uint)Msg.Types.Cmd_C2G.C2GReqChapterOfPlayer, OnResCharpterOfPlayer);
             
             //notify
             RegisterProtocolHandler((uint)Msg.Types.Cmd_Ntf.NtfCharpterCdkey, OnCharpterCdkeyNtf);
