@@ -79,7 +79,7 @@ namespace brivetor
 				if(mPlayerDataStore.PlayerLoginTypeEx==LoginTypeEx.LOGIN_TYPE_GAME_CENTER_WX)
 				{
 					ApolloWrapper.Login.OnWakeupInfoLogin=true;
-					EventManger.Instance.SendEvent(EEventType.UIEvent, 13u);
+					EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EEvents.WakeupInfo_MsgBack);
 				}
 			}
 			//state为NeedSelectAccount 从快登获取的平台和app登录的平台不一致,需要重新选择的账户
@@ -207,7 +207,7 @@ namespace brivetor
 				}
 			}
 			if(ApolloWrapper.Login.AutoLoginWaitForWakeupInfo) {
-				EventManger.Instance.SendEvent(EEventType.UIEvent, 13u);
+				EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EEvents.WakeupInfo_MsgBack);
 			}
 		}
 		

@@ -54,11 +54,11 @@ namespace brivetor
             m_View.GetUINodeCmp<Toggle>("m_giveTitle").onValueChanged.AddListener(OnClickGiveTab);
             m_View.GetUINodeCmp<Toggle>("m_exchangeTitle").onValueChanged.AddListener(OnClickExchangeTab);
 
-            RegisterEventHandler(1408, OnChapterOfPlayerRes);
-            RegisterEventHandler(1410, RefreshCdkList);
-            RegisterEventHandler(1411, OnBuyCdk);
-            RegisterEventHandler(1406, OnPayDirectBuySuccess);
-            RegisterEventHandler(1403, OnResGetShopInfo);
+            RegisterEventHandler(GameEvent.Recv_GetChapterOfPlayer, OnChapterOfPlayerRes);
+            RegisterEventHandler((uint)EGameUIEvent.CDKEYREFRESH, RefreshCdkList);
+            RegisterEventHandler((uint)UIEventEnum.OnBuyCdk, OnBuyCdk);
+            RegisterEventHandler((uint)EUIEvent.PayOverSuccess, OnPayDirectBuySuccess);
+            RegisterEventHandler((uint)GameEvents.UIEvent.UI_SHOP_EVENT_RESP_GETSHOPINFO, OnResGetShopInfo);
         }
 
         protected override void UnRegisterDelegates()
@@ -73,11 +73,11 @@ namespace brivetor
             m_View.GetUINodeCmp<Toggle>("m_giveTitle").onValueChanged.RemoveListener(OnClickGiveTab);
             m_View.GetUINodeCmp<Toggle>("m_exchangeTitle").onValueChanged.RemoveListener(OnClickExchangeTab);
 
-            UnRegisterEventHandler(1408, OnChapterOfPlayerRes);
-            UnRegisterEventHandler(1410, RefreshCdkList);
-            UnRegisterEventHandler(1411, OnBuyCdk);
-            UnRegisterEventHandler(1403, OnResGetShopInfo);
-            UnRegisterEventHandler(1406, OnPayDirectBuySuccess);
+            UnRegisterEventHandler(GameEvent.Recv_GetChapterOfPlayer, OnChapterOfPlayerRes);
+            UnRegisterEventHandler((uint)EGameUIEvent.CDKEYREFRESH, RefreshCdkList);
+            UnRegisterEventHandler((uint)UIEventEnum.OnBuyCdk, OnBuyCdk);
+            UnRegisterEventHandler((uint)GameEvents.UIEvent.UI_SHOP_EVENT_RESP_GETSHOPINFO, OnResGetShopInfo);
+            UnRegisterEventHandler((uint)EUIEvent.PayOverSuccess, OnPayDirectBuySuccess);
         }
 
         public int GetYuanPrice(int price)

@@ -28,8 +28,8 @@ namespace brivetor
             base.RegisterDelegates();
             UIUtil.RegisterButtonClick(m_View.GetUINode(UNN_ChapterFriendsUIView.m_btnfriends), go => ShowTab(RankType.FriendsSameChapter), SoundTags.NormalButton_Press);
             UIUtil.RegisterButtonClick(m_View.GetUINode(UNN_ChapterFriendsUIView.m_btnonelife), go => ShowTab(RankType.FriendsOnePass), SoundTags.NormalButton_Press);
-            RegisterEventHandler(450, OnRankRefresh);
-            RegisterEventHandler(453, OnRankRefresh);
+            RegisterEventHandler((uint)UIEventEnum.RankUI_PlayerBaseRefresh, OnRankRefresh);
+            RegisterEventHandler((uint)UIEventEnum.RankUI_RequestRankCallBack, OnRankRefresh);
         }
 
         protected override void UnRegisterDelegates()
@@ -37,8 +37,8 @@ namespace brivetor
             base.UnRegisterDelegates();
             UIUtil.RemoveButtonListener(m_View.GetUINode(UNN_ChapterFriendsUIView.m_btnfriends));
             UIUtil.RemoveButtonListener(m_View.GetUINode(UNN_ChapterFriendsUIView.m_btnonelife));
-            UnRegisterEventHandler(450, OnRankRefresh);
-            UnRegisterEventHandler(453, OnRankRefresh);
+            UnRegisterEventHandler((uint)UIEventEnum.RankUI_PlayerBaseRefresh, OnRankRefresh);
+            UnRegisterEventHandler((uint)UIEventEnum.RankUI_RequestRankCallBack, OnRankRefresh);
         }
 
         public override void SetParas(object paras)

@@ -563,7 +563,7 @@ namespace brivetor
                             controller.StartGame(newInfo.data[0].id);
                             EventManger.Instance.SendEvent(
                                 EEventType.UIEvent,
-                                203u, newInfo.data[0]
+                                (uint)EUIEventID.StartStoryLineBlock, newInfo.data[0]
                                 );
                         }
                     }

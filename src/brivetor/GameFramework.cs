@@ -357,8 +357,7 @@ namespace brivetor
 
         void OnApplicationPause(bool pause)
         {
-            // UI event 200 carries the pause flag; 201 below carries the focus flag.
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 200, pause);
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EventID.SM_PAUSE, pause);
             ApolloWrapper.Login.Update();        
         }
 
@@ -366,7 +365,7 @@ namespace brivetor
         {
             ApolloWrapper.Login.OnApplicationFocus(focus);
 
-			EventManger.Instance.SendEvent(EEventType.UIEvent, 201, focus);
+			EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EventID.SM_APP_FOCUS, focus);
 			ApolloWrapper.Login.Update();
 			ApolloWrapper.Login.OnApplicationFocus(focus);
         }
@@ -394,11 +393,11 @@ namespace brivetor
         {
             if (msg.Contains("weiboShareSuccess"))
             {
-                EventManger.Instance.SendEvent(EEventType.UIEvent, 1412);
+                EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EEvents.EventWeiboShareSuccess);
             }
             else if (msg.Contains("weiboShareFail"))
             {
-                EventManger.Instance.SendEvent(EEventType.UIEvent, 1413);
+                EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EEvents.EventWeiboShareFail);
             }
             else
             {

@@ -335,7 +335,7 @@ namespace brivetor
                 }
                 else if (mPayType == EPayType.PayDirect)
                 {
-                    EventManger.Instance.SendEvent(EEventType.UIEvent, 1406u);  // 购买物品
+                    EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EUIEvent.PayOverSuccess);  // 购买物品
                 }
                 return;
             }

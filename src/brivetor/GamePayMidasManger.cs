@@ -80,7 +80,7 @@ namespace brivetor
                 // not checked on the client here.
                 if (result.resultCode == (int)PAY_RESULT.PAYRESULT_SUCCESS)
                 {
-                    EventManger.Instance.SendEvent(EEventType.UIEvent, 1406u);
+                    EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EUIEvent.PayOverSuccess);
                 }
                 else if (result.resultCode == (int)PAY_RESULT.PAYRESULT_CANCEL)
                 {

@@ -141,7 +141,7 @@ namespace brivetor
             // 453 is sent in place of the 450 that RefreshSelfInfo would send.
             if (!RefreshSelfInfo())
             {
-                EventManger.Instance.SendEvent(EEventType.UIEvent, 453u);
+                EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.RankUI_RequestRankCallBack);
             }
         }
 
@@ -165,7 +165,7 @@ namespace brivetor
                 }
             }
 
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 450u);
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.RankUI_PlayerBaseRefresh);
         }
 
         //获取排行榜人物名字和头像
@@ -234,7 +234,7 @@ namespace brivetor
             }
 
             RefreshRankList(curNtfRankList, rankData);
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 453u);
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.RankUI_RequestRankCallBack);
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace brivetor
             RefreshRankList(curNtfRankList, rankData);
             // Must run after RefreshRankList so the self row is removed from the merged page too.
             RemoveSelfInChapterRank(curNtfRankList, chapterID);
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 453u);
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.RankUI_RequestRankCallBack);
         }
 
         /// <summary>
@@ -633,7 +633,7 @@ namespace brivetor
             {
                 RankSortBySelf();
             }
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 450u);
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.RankUI_PlayerBaseRefresh);
             return true;
         }
 
@@ -843,7 +843,7 @@ namespace brivetor
                 }
             }
             lastSendFriendCoinsTime = GameFramework.Instance.CurrentTime;
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 450u);
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.RankUI_PlayerBaseRefresh);
         }
 
         public bool IsSendedFriendCoins(string openid)

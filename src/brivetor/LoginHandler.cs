@@ -394,7 +394,7 @@ namespace brivetor
         private void OnConnectFailEvent(ApolloResult result)
         {
             Debug.LogError("We6 OnConnectFailEvent:" + result.ToString() + ",mCurState=" + mCurState);
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 801, lastMsg);
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EventID.SM_NET_CONNECT_FAILED, lastMsg);
             if (mCurState != null)
             {
                 mCurState.OnConnectFailEvent(result);
@@ -409,7 +409,7 @@ namespace brivetor
             if (mCurState != null)
             {
                 mCurState.OnGiveUpReconnect(result, alertMsg, mCmd);
-                EventManger.Instance.SendEvent(EEventType.UIEvent, 800, lastMsg);
+                EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EventID.SM_NET_DISCONNECT, lastMsg);
             }
         }
 

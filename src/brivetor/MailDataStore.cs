@@ -187,7 +187,7 @@ namespace brivetor
             {
                 DeleteNtfRewardMail(recvMail.MailIndexList[i]);
             }
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 450u);        
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.RankUI_PlayerBaseRefresh);        
         }
         #endregion
     }

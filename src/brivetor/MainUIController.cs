@@ -435,23 +435,23 @@ namespace brivetor
             // Each event id registered here has a matching UnRegisterEventHandler call in
             // UnRegisterDelegates. Adding one without the other leaves a handler attached after
             // the window closes.
-            RegisterEventHandler(209, OnUpdateCoinEvent);
-            RegisterEventHandler(801, OnConnectFailed);
-            RegisterEventHandler(450, OnPlayerBaseRefresh);
-            RegisterEventHandler(453, OnPlayerBaseRefresh);
-            RegisterEventHandler(207, OnRewardRes);
-            RegisterEventHandler(205, OnRewardRes);
-            RegisterEventHandler(206, OnRewardRes);
-            RegisterEventHandler(210, OnRedPointUpdate);
-            RegisterEventHandler(1415, NewUserRegister);
+            RegisterEventHandler((uint)EGameUIEvent.UPGOLDCOINVIEW, OnUpdateCoinEvent);
+            RegisterEventHandler((uint)EventID.SM_NET_CONNECT_FAILED, OnConnectFailed);
+            RegisterEventHandler((uint)UIEventEnum.RankUI_PlayerBaseRefresh, OnPlayerBaseRefresh);
+            RegisterEventHandler((uint)UIEventEnum.RankUI_RequestRankCallBack, OnPlayerBaseRefresh);
+            RegisterEventHandler((uint)EGameUIEvent.GETSTORYLINETOTALREWARD, OnRewardRes);
+            RegisterEventHandler((uint)EGameUIEvent.GETCHAPTER, OnRewardRes);
+            RegisterEventHandler((uint)EGameUIEvent.UNLOCKCHAPTERRESULT, OnRewardRes);
+            RegisterEventHandler((uint)EGameUIEvent.UPDATE_REDPOINT, OnRedPointUpdate);
+            RegisterEventHandler((uint)EUIEvent.UpdateUserInfo, NewUserRegister);
 
-            RegisterEventHandler(1300, BackToMain);
-            RegisterEventHandler(1301, BackToMain);
-            RegisterEventHandler(1302, BackToMain);
-            RegisterEventHandler(212, BackToMain);
-            RegisterEventHandler(213, BackToMain);
+            RegisterEventHandler((uint)UIEventEnum.Note_Back, BackToMain);
+            RegisterEventHandler((uint)UIEventEnum.WorldRank_Back, BackToMain);
+            RegisterEventHandler((uint)UIEventEnum.BuyChapter_Back, BackToMain);
+            RegisterEventHandler(EGameEvent.eGameEvent_Main_CloseSetting, BackToMain);
+            RegisterEventHandler((uint)EUIEventID.ExitStoryLine, BackToMain);
 
-            RegisterEventHandler(1403, OnResGetShopInfo);
+            RegisterEventHandler((uint)GameEvents.UIEvent.UI_SHOP_EVENT_RESP_GETSHOPINFO, OnResGetShopInfo);
             RegisterEventHandler((uint)GameEventID.EVENT_NEWGUIDE_NTF_ALL, OnNewGuideRefresh);
         }
 
@@ -514,21 +514,21 @@ namespace brivetor
             UIUtil.RemoveButtonListener(m_View.GetUINodeBtn("m_RankBtnClose"));
             UIUtil.RemoveButtonListener(m_View.GetUINode("m_CaiDan"));
 
-            UnRegisterEventHandler(209, OnUpdateCoinEvent);
-            UnRegisterEventHandler(801, OnConnectFailed);
-            UnRegisterEventHandler(450, OnPlayerBaseRefresh);
-            UnRegisterEventHandler(453, OnPlayerBaseRefresh);
-            UnRegisterEventHandler(207, OnRewardRes);
-            UnRegisterEventHandler(205, OnRewardRes);
-            UnRegisterEventHandler(206, OnRewardRes);
-            UnRegisterEventHandler(1415, NewUserRegister);
-            UnRegisterEventHandler(210, OnRedPointUpdate);
-            UnRegisterEventHandler(1300, BackToMain);
-            UnRegisterEventHandler(212, BackToMain);
-            UnRegisterEventHandler(213, BackToMain);
-            UnRegisterEventHandler(1403, OnResGetShopInfo);
-            UnRegisterEventHandler(1301, BackToMain);
-            UnRegisterEventHandler(1302, BackToMain);
+            UnRegisterEventHandler((uint)EGameUIEvent.UPGOLDCOINVIEW, OnUpdateCoinEvent);
+            UnRegisterEventHandler((uint)EventID.SM_NET_CONNECT_FAILED, OnConnectFailed);
+            UnRegisterEventHandler((uint)UIEventEnum.RankUI_PlayerBaseRefresh, OnPlayerBaseRefresh);
+            UnRegisterEventHandler((uint)UIEventEnum.RankUI_RequestRankCallBack, OnPlayerBaseRefresh);
+            UnRegisterEventHandler((uint)EGameUIEvent.GETSTORYLINETOTALREWARD, OnRewardRes);
+            UnRegisterEventHandler((uint)EGameUIEvent.GETCHAPTER, OnRewardRes);
+            UnRegisterEventHandler((uint)EGameUIEvent.UNLOCKCHAPTERRESULT, OnRewardRes);
+            UnRegisterEventHandler((uint)EUIEvent.UpdateUserInfo, NewUserRegister);
+            UnRegisterEventHandler((uint)EGameUIEvent.UPDATE_REDPOINT, OnRedPointUpdate);
+            UnRegisterEventHandler((uint)UIEventEnum.Note_Back, BackToMain);
+            UnRegisterEventHandler(EGameEvent.eGameEvent_Main_CloseSetting, BackToMain);
+            UnRegisterEventHandler((uint)EUIEventID.ExitStoryLine, BackToMain);
+            UnRegisterEventHandler((uint)GameEvents.UIEvent.UI_SHOP_EVENT_RESP_GETSHOPINFO, OnResGetShopInfo);
+            UnRegisterEventHandler((uint)UIEventEnum.WorldRank_Back, BackToMain);
+            UnRegisterEventHandler((uint)UIEventEnum.BuyChapter_Back, BackToMain);
             UnRegisterEventHandler((uint)GameEventID.EVENT_NEWGUIDE_NTF_ALL, OnNewGuideRefresh);
             // Detaches the Sns callback added in QueryMyInfo, so a late reply does not reach a
             // closed window.
@@ -701,7 +701,7 @@ namespace brivetor
                 int cmd = value.Head.Cmd;
                 switch (cmd)
                 {
-                    case 2:
+                    case (int)Msg.Types.Cmd_C2G.C2GReqStoryChoose:
                         GUIManager.Instance.UISceneObject.ShowMessageBox("网络未连接，请检查网络后重试", (result, usercontext, callbackobj) =>
                         {
                             OnClickConnectionFailedOk(result, usercontext, callbackobj);
@@ -715,7 +715,7 @@ namespace brivetor
 
         private void OnClickConnectionFailedOk(MessageBoxResult result, int usercontext, object callbackobj)
         {
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 402u);
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EventID.SM_BACK);
         }
         //开始游戏 向服务器发送请求
         public void StartGame(string blockId = "")

@@ -111,8 +111,8 @@ namespace brivetor
             m_View.GetUINodeCmp<ButtonGroupSubSelectExtensions>("m_btnCharacter").OnSelectAction = OnClickPersonTab;
             m_View.GetUINodeCmp<ButtonGroupSubSelectExtensions>("m_btnXiangce").OnSelectAction  = OnClickAchievementTab;
             m_View.GetUINodeCmp<ButtonGroupSubSelectExtensions>("m_btnAchievement").OnSelectAction  = OnClickHiddenVideo;
-            RegisterEventHandler(551u, OnSCrollListSelect);
-            RegisterEventHandler(210u, UpdateRedPoint);
+            RegisterEventHandler((uint)UIEventEnum.NoteUI_SCrollListSelect, OnSCrollListSelect);
+            RegisterEventHandler((uint)EGameUIEvent.UPDATE_REDPOINT, UpdateRedPoint);
             UIUtil.RegisterButtonClick(m_View.GetUINodeBtn("m_btnEggShop"), OnClickEggShop, SoundTags.NormalButton_Press);
             UIUtil.RegisterButtonClick(m_View.GetUINodeBtn("m_btnFlowerShop"), OnClickFlowerShop, SoundTags.NormalButton_Press);
             List<ScrollRect> uIPageScrollList = new List<ScrollRect>();
@@ -123,9 +123,9 @@ namespace brivetor
             {
                 UGUIEventListener.Get(uIPageScrollList[i].gameObject).onBeginDrag = onBeginDrag2;                
             }
-            RegisterEventHandler(552u, onBeginDrag);
-            RegisterEventHandler(553u, OnHiddenVideoStartPress);
-            RegisterEventHandler(554u, OnHiddenVideoEndPress);
+            RegisterEventHandler((uint)UIEventEnum.NoteUI_StartDrop, onBeginDrag);
+            RegisterEventHandler((uint)UIEventEnum.NoteUI_HiddenVideoStartPress, OnHiddenVideoStartPress);
+            RegisterEventHandler((uint)UIEventEnum.NoteUI_HiddenVideoEndPress, OnHiddenVideoEndPress);
             // This view is its own subscriber, so NotifyDataStoreUpdated receives player store
             // changes.
             ClientDataStoreManger.Instance.FindOrBindDataStore<PlayerDataStore>().RegisterSubscriber(this);
@@ -169,9 +169,9 @@ namespace brivetor
         protected override void UnRegisterDelegates()
         {
             base.UnRegisterDelegates();
-            UnRegisterEventHandler(551u, OnSCrollListSelect);
-            UnRegisterEventHandler(210u, UpdateRedPoint);
-            UnRegisterEventHandler(552u, onBeginDrag);
+            UnRegisterEventHandler((uint)UIEventEnum.NoteUI_SCrollListSelect, OnSCrollListSelect);
+            UnRegisterEventHandler((uint)EGameUIEvent.UPDATE_REDPOINT, UpdateRedPoint);
+            UnRegisterEventHandler((uint)UIEventEnum.NoteUI_StartDrop, onBeginDrag);
         }
 
         public override void OnShow()
@@ -479,8 +479,8 @@ namespace brivetor
         protected override void Close()
         {
             base.Close();
-            // UI event 1300 is sent after the base close has run.
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 1300u, new object[0]);
+            // Note_Back is sent after the base close has run.
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.Note_Back, new object[0]);
         }
     }
 }

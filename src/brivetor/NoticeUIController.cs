@@ -100,7 +100,7 @@ namespace brivetor
             ApolloWrapper.Notice.ChangeNoticeShowStateTo(NoticeShowState.ReadyForNext);
             ClearCurrrentImage();
             StartNextNotice();
-            EventManger.Instance.SendEvent(EEventType.UIEvent, 17u, new object[0]);
+            EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EEvents.UIEvent_NotLoginEvents_StartLogin, new object[0]);
 
         }
 

@@ -47,7 +47,7 @@ namespace brivetor
         protected override void RegisterDelegates()
         {
             base.RegisterDelegates();
-            RegisterEventHandler(211u, OnResStoryChoose);
+            RegisterEventHandler(GameEvent.ON_STORY_CHOOSE, OnResStoryChoose);
             
 #if UNITY_EDITOR
             UIUtil.RegisterButtonClick(m_View.GetUINodeBtn("m_btnBackground"), OnClickBackground, SoundTags.None);
@@ -66,7 +66,7 @@ namespace brivetor
         protected override void UnRegisterDelegates()
         {
             base.UnRegisterDelegates();
-            UnRegisterEventHandler(211u, OnResStoryChoose);
+            UnRegisterEventHandler(GameEvent.ON_STORY_CHOOSE, OnResStoryChoose);
         }
         
         public override void OnShow()

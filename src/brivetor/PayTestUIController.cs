@@ -20,7 +20,7 @@ namespace brivetor
             base.RegisterDelegates();
             UIUtil.RegisterButtonClick(m_View.GetUINodeBtn("m_BuyDiamond"), OnBuyDiamondClick,SoundTags.NormalButton_Press);
             UIUtil.RegisterButtonClick(m_View.GetUINodeBtn("m_IosFloverTest"), OnIosFloverTest,SoundTags.NormalButton_Press);
-            RegisterEventHandler(1402u, OnPayCallBack);
+            RegisterEventHandler((uint)EEventTypeUI.SDKFlxPanelPayInfoRefresh, OnPayCallBack);
         }
 
         protected override void UnRegisterDelegates()
@@ -28,7 +28,7 @@ namespace brivetor
             base.UnRegisterDelegates();
             UIUtil.RemoveButtonListener(m_View.GetUINodeBtn("m_BuyDiamond"));
             UIUtil.RemoveButtonListener(m_View.GetUINodeBtn("m_IosFloverTest"));
-            UnRegisterEventHandler(1402u, OnPayCallBack);
+            UnRegisterEventHandler((uint)EEventTypeUI.SDKFlxPanelPayInfoRefresh, OnPayCallBack);
         }
 
         public override void OnShow()

@@ -36,16 +36,16 @@ namespace brivetor
         protected override void RegisterDelegates()
         {
             base.RegisterDelegates();
-            RegisterEventHandler(450, OnRankRefresh);
-            RegisterEventHandler(453, OnRankRefresh);
+            RegisterEventHandler((uint)UIEventEnum.RankUI_PlayerBaseRefresh, OnRankRefresh);
+            RegisterEventHandler((uint)UIEventEnum.RankUI_RequestRankCallBack, OnRankRefresh);
             RegisterEventHandler(ClienteventType.QuestUpdate, OnRankRefresh);
         }
 
         protected override void UnRegisterDelegates()
         {
             base.UnRegisterDelegates();
-            UnRegisterEventHandler(450, OnRankRefresh);
-            UnRegisterEventHandler(453, OnRankRefresh);
+            UnRegisterEventHandler((uint)UIEventEnum.RankUI_PlayerBaseRefresh, OnRankRefresh);
+            UnRegisterEventHandler((uint)UIEventEnum.RankUI_RequestRankCallBack, OnRankRefresh);
             UnRegisterEventHandler(ClienteventType.QuestUpdate, OnRankRefresh);
         }
 

@@ -100,7 +100,7 @@ namespace brivetor
             // off.
             if (controlData.Event != RemoteKeyEvent.None && UnityEngine.EventSystems.EventSystem.current.sendNavigationEvents)
             {
-                EventManger.Instance.SendEvent(EEventType.UIEvent, 1414u, new object[] { controlData });
+                EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)UIEventEnum.RemoteControlCommand, new object[] { controlData });
             }
         }
         void SetPressEvent(RemoteKeyEvent eventPress)

@@ -374,7 +374,7 @@ namespace brivetor
             }
             SetResPoolData(bundleConfig);
 
-            InitResLoadFinish(1u, true);
+            InitResLoadFinish(ResMgrEventDefs.RESOURCES_POOL_BUILD_FINISHED, true);
         }
 
 
@@ -428,7 +428,7 @@ namespace brivetor
 
         public void InitResLoadFinish(uint resEventType, bool result)
         {
-            if (resEventType == 1u && m_onResMgrInitiated != null)
+            if (resEventType == ResMgrEventDefs.RESOURCES_POOL_BUILD_FINISHED && m_onResMgrInitiated != null)
             {
                 m_onResMgrInitiated(result);
             }

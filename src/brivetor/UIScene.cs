@@ -275,7 +275,7 @@ namespace brivetor
             // Command 1414 carries RemoteControlData in Params[0]. It goes only to the active
             // controller with the highest receive layer and is reported handled even when no
             // controller takes it.
-            if (Msg.CommandID == 1414u)
+            if (Msg.CommandID == (uint)UIEventEnum.RemoteControlCommand)
             {
                 UIWindowController controller = GetCurReciveController();
                 RemoteControlData data = (RemoteControlData)Msg.Params[0];
