@@ -66,7 +66,7 @@ namespace UnityEngine
                 string s = pendingScene;
                 pendingScene = null;
                 foreach (GameObject g in roots.ToArray()) if (!g.ddol) DestroyNow(g);
-                if (scenes.TryGetValue(s, out Action build)) { Guard(build); Guard(() => SceneManagement.SceneManager.Loaded(s)); }
+                if (scenes.TryGetValue(s, out Action build)) { Guard(build); Guard(SceneManagement.SceneManager.Loaded); }
                 else Debug.LogError("Scene '" + s + "' couldn't be loaded because it has not been added to the build settings.");
             }
         }

@@ -2,12 +2,9 @@
 using UnityEngine.Events;
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        public string name { get; internal set; }
-    }
+    public struct Scene { }
 
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     public static class SceneManager
     {
@@ -17,9 +14,9 @@ namespace UnityEngine.SceneManagement
         // Deferred to the end of the frame: old roots go (but DontDestroyOnLoad ones), then the host's builder runs.
         public static void LoadScene(string sceneName) { EngineHost.pendingScene = sceneName; }
 
-        internal static void Loaded(string sceneName)
+        internal static void Loaded()
         {
-            if (sceneLoaded != null) sceneLoaded(new Scene { name = sceneName }, LoadSceneMode.Single);
+            if (sceneLoaded != null) sceneLoaded(new Scene(), LoadSceneMode.Single);
         }
     }
 }
