@@ -140,8 +140,7 @@ namespace brivetor
                 }
                 clips.Add(tag,clip);
             }
-            effect.PlayOneShot(clip);
-            effectEnds[clip] = Time.unscaledTime + clip.length;
+            PlayEffect(clip);
         }
         public void PlayMusic(SoundTags tag, bool loop = true)
         {
