@@ -326,10 +326,7 @@ namespace brivetor
                         else
                         {
 
-                            if (checkTex == null)
-                            {
-                            }
-                            else
+                            if (checkTex != null)
                             {
                                 UnityEngine.Object.Destroy(checkTex);
                             }
