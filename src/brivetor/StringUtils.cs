@@ -15,9 +15,9 @@ namespace brivetor
 	public static class StringUtils {
 
 		/// <summary>
-		/// Returns the text between the first s1 and the next s2. An empty s1 starts at 0 and an
-		/// empty s2 runs to the end. If s1 is not found, IndexOf gives -1, so the search starts at
-		/// s1.Length - 1.
+		/// Returns the text between the first s1 and the next s2. An empty s1 starts at 0, and an
+		/// empty s2 or one not found runs to the end. If s1 is not found, IndexOf gives -1, so the
+		/// search starts at s1.Length - 1.
 		/// </summary>
 		public static string SearchMidString(string s, string s1, string s2)
 		{
@@ -33,13 +33,12 @@ namespace brivetor
 				begin = 0;
 			}
 
-			// If we don't give s2, assume we want to end
-			if (s2 == string.Empty)
+			// If we don't give s2, or it is not found, assume we want to end
+			if (s2 == string.Empty || end < 0)
 			{
 				end = s.Length;
 			}
 
-			// If s2 is not found, end is -1 and Substring throws for a negative length.
 			return 	s.Substring(begin, (end-begin));
 		}
 

@@ -81,6 +81,9 @@ public partial class JobTests
         {
             WithSetting("BRIVETOR_NOTICES", Notices, () =>
             {
+                // As at boot, the app-update notice is kept by its version, whose closing '#' is left out.
+                ApolloWrapper.Notice.GetBeforeNoticeDataForResourceUpate();
+                Assert.Equal("新版本已上线。", UpdateManager.Instance.AndroidAppUpdateNoticeMap["1.0.2"]);
                 GameNetHandler.Instance.NetWorkChannel.Logout();
                 GameFixture.WaitFor(() => GameFixture.Scene?.GetWindowController<NoticeUIController>(), 10f);
             });
