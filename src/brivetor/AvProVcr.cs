@@ -86,8 +86,6 @@ namespace brivetor
         {
             // Waits one frame before opening the video.
             yield return null;
-            //连接补齐
-            url = url.Replace("https", "http");
             _url = url;
             Img_Loading.gameObject.SetActive(true);
 
