@@ -158,10 +158,10 @@ namespace brivetor{
                     mTool.CONNCleanUp();
                     return ;
                 }
-                // Set before the box opens so a later give-up or discard with no pending message
-                // skips its own cleanup and prompt; ShowMessageBoxBack clears it.
-                ApolloWrapper.Login.IsReSendMsgBoxShow = true;
                 string tip = GameNetHandler.Instance.NetWorkChannel.TimeOutShowTips(msg.Msg.Head.Cmd);
+                // Set while the box is open so a later give-up or discard with no pending message
+                // skips its own cleanup and prompt; ShowMessageBoxBack clears it.
+                ApolloWrapper.Login.IsReSendMsgBoxShow = !string.IsNullOrEmpty(tip);
                 if (!string.IsNullOrEmpty(tip))
                     GUIManager.Instance.UISceneObject.ShowMessageBox(tip, ShowMessageBoxBack, Utility.GetTextConfigStringByID(8), MessageBoxButtonsType.OKCancel, 0, Utility.GetTextConfigStringByID(9), Utility.GetTextConfigStringByID(10), callBackObj: msg);
                 else
@@ -264,13 +264,18 @@ namespace brivetor{
             }
             if (msg.AutoShowReSendUI)
             {
-                ApolloWrapper.Login.IsReSendMsgBoxShow = true;
                 // Held until the discard box answers, because that callback gets no message
                 // context.
                 _unreportMessage = msg;
                 string tip = GameNetHandler.Instance.NetWorkChannel.TimeOutShowTips(msg.Msg.Head.Cmd);
+                ApolloWrapper.Login.IsReSendMsgBoxShow = !string.IsNullOrEmpty(tip);
                 if (!string.IsNullOrEmpty(tip))
                     GUIManager.Instance.UISceneObject.ShowMessageBox(tip, ShowDiscardMessageBoxBack, Utility.GetTextConfigStringByID(8), MessageBoxButtonsType.OKCancel, 0, Utility.GetTextConfigStringByID(9), Utility.GetTextConfigStringByID(10));
+                else
+                {
+                    EventManger.Instance.SendEvent(EEventType.UIEvent, (uint)EUIEventID.OnMsgDiscard, msg);
+                    EventManger.Instance.SendEvent(EEventType.GameNetWorkEvent, (uint)EGameNetWorkEventID.OnNetMessageDiscard, msg);
+                }
             }
             else if (!ApolloWrapper.Login.IsReSendMsgBoxShow)
             {
