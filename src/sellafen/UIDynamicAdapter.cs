@@ -94,9 +94,7 @@ namespace sellafen
                     {
                         return;
                     }
-                    // The code adds the offset to offsetMax for the Left type and to offsetMin for
-                    // the Right type.
-                    trans2.offsetMax = new Vector2(trans2.offsetMax.x - info.adapterValue * rate, trans2.offsetMax.y);
+                    trans2.offsetMin = new Vector2(trans2.offsetMin.x + info.adapterValue * rate, trans2.offsetMin.y);
                     break;
                 case IphonexAdapterType.AdapterRectRight:
                     RectTransform trans3 = info.adapterObj as RectTransform;
@@ -104,7 +102,7 @@ namespace sellafen
                     {
                         return;
                     }
-                    trans3.offsetMin = new Vector2(trans3.offsetMin.x + info.adapterValue * rate, trans3.offsetMin.y);
+                    trans3.offsetMax = new Vector2(trans3.offsetMax.x - info.adapterValue * rate, trans3.offsetMax.y);
                     break;
                 case IphonexAdapterType.AdapterRectWidth:
                     RectTransform trans4 = info.adapterObj as RectTransform;
